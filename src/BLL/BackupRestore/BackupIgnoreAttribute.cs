@@ -1,0 +1,12 @@
+using System;
+
+namespace EventPlannerModule.BLL.BackupRestore
+{
+    public class BackupIgnoreAttribute : Attribute
+    {
+        public BackupIgnoreAttribute()
+        {
+            
+        }
+    }
+}

@@ -1,0 +1,12 @@
+namespace EventPlannerModule.BLL.License
+{
+    public enum EventPlannerLicenseType
+    {
+        unlimited, portal, invalid, developer
+    }
+
+    public enum EventPlannerLicenseResult
+    {
+        Valid, MissingOrInvalidHmac, TrialExpired, TrialPeriod, NotInstalled
+    }
+}

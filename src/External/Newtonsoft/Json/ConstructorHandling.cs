@@ -1,0 +1,18 @@
+namespace EventPlannerModule.External.Newtonsoft.Json
+{
+	/// <summary>
+	/// Specifies the constructor used when creating objects during deserialization.
+	/// </summary>
+	public enum ConstructorHandling
+	{
+		/// <summary>
+		/// First attempt to use the public default constructor, then fall back to tp single paramatized constructor, then the non-public default constructor.
+		/// </summary>
+		Default = 0,
+
+		/// <summary>
+		/// Json.NET will use a non-public default constructor before falling back to a paramatized constructor.
+		/// </summary>
+		AllowNonPublicDefaultConstructor = 1
+	}
+}
