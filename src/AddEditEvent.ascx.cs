@@ -16,6 +16,7 @@ namespace EventPlannerModule
     using EventPlannerModule.BLL.RecurringEvents;
     using EventPlannerModule.BLL.SendEmails;
     using EventPlannerModule.Data;
+    using EventCategory = EventPlannerModule.Model.EventCategory;
     using EventPlannerModule.Lucene.EventSearch;
     using EventPlannerModule.Model;
     using EventPlannerModule.Model.SignUpToEvent;
@@ -927,7 +928,7 @@ namespace EventPlannerModule
                 ev.IsDeleted = false;
                 EventPlannerModule.BLL.EventController.InsertUpdateEvent(ev);
                 ev.IsInPreviewMode = false;
-                var loader = new LuceneSearchIndexer(this.PortalId, this.Context);
+                var loader = new LuceneSearchIndexer(this.PortalId, this.Context, string.Empty);
                 loader.AddUpdateEventToIndex(ev);
                 EventController.ClearModuleCache(this.TabModuleId, this.ModuleId, this.PortalId);
                 if (this.EventId != null)

@@ -11,6 +11,7 @@ using DotNetNuke.UI.UserControls;
 using EventPlannerModule.BLL;
 using EventPlannerModule.BLL.AttributeDefinition;
 using EventPlannerModule.Data;
+using EventCategory = EventPlannerModule.Model.EventCategory;
 using EventPlannerModule.Lucene.AttractionSearch;
 using EventPlannerModule.Model;
 using EventPlannerModule.Model.Images;

@@ -8,6 +8,7 @@ using DotNetNuke.Entities.Modules;
 using EventPlannerModule.BLL;
 using EventPlannerModule.BLL.BackupRestore;
 using EventPlannerModule.Data;
+using EventCategory = EventPlannerModule.Model.EventCategory;
 using EventPlannerModule.Model;
 
 namespace EventPlannerModule

@@ -9,13 +9,11 @@ using DotNetNuke.Services.Localization;
 using DotNetNuke.Common.Utilities;
 using EventPlannerModule.Model;
 using EventPlannerModule.BLL;
-using CSVng;
 using DotNetNuke.Common;
 using EventPlannerModule.WebControls;
 using DotNetNuke.Services.Mail;
 using DotNetNuke.Entities.Host;
 using System.Dynamic;
-using EventPlannerModule.BLL.CommonHelpers;
 
 namespace EventPlannerModule
 {

@@ -7,7 +7,6 @@ using EventPlannerModule.Model.SignUpToEvent;
 using DotNetNuke.Services.Localization;
 using EventPlannerModule.Model;
 using DotNetNuke.Common.Utilities;
-using EventPlannerModule.BLL.ModuleSettings;
 using EventPlannerModule.WebControls;
 using System.Linq;
 using EventPlannerModule.BLL;

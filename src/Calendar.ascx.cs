@@ -7,8 +7,8 @@ using System.Web.UI.WebControls;
 using DotNetNuke.Services.Localization;
 using EventPlannerModule.BLL;
 using EventPlannerModule.Data;
+using EventCategory = EventPlannerModule.Model.EventCategory;
 using EventPlannerModule.Model;
-using EventPlannerModule.Model.Layout;
 using System.Text;
 
 namespace EventPlannerModule

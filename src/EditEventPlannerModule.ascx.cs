@@ -7,8 +7,6 @@ using DotNetNuke.Framework;
 using EventPlannerModule.Data;
 using EventPlannerModule.Model;
 using EventPlannerModule.BLL;
-using EventPlannerModule.BLL.AjaxControlComponents;
-using EventPlannerModule.Model.Calendar;
 
 namespace EventPlannerModule
 {

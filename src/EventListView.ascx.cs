@@ -8,8 +8,8 @@ using DotNetNuke.Entities.Modules;
 using DotNetNuke.Services.Localization;
 using EventPlannerModule.BLL;
 using EventPlannerModule.BLL.TemplateEngine;
-using EventPlannerModule.BLL.TemplateEngine.Tokens;
 using EventPlannerModule.Data;
+using EventCategory = EventPlannerModule.Model.EventCategory;
 using EventPlannerModule.Lucene.EventSearch;
 using EventPlannerModule.Model;
 using EventPlannerModule.BLL.Ajax.Actions;
@@ -17,7 +17,6 @@ using DotNetNuke.Entities.Users;
 using System.Text;
 using System.Web.UI.HtmlControls;
 using EventPlannerModule.WebControls;
-using EventPlannerModule.Lucene.Advanced;
 using System.Web.Services;
 using EventPlannerModule.BLL.Ajax;
 

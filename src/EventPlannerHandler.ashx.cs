@@ -18,12 +18,13 @@ namespace EventPlannerModule
             context.Response.Cache.SetExpires(DateTime.MinValue);
 
             AjaxAction action = AjaxActionFactory.CreateAction(context.Request);
+            string output = action.CreateOutput(context);
             if (action.IsJson)
             {
                 context.Response.ContentType = "application/json";
             }
             
-            context.Response.Write(action.CreateOutput(context));
+            context.Response.Write(output);
         }
 
         public bool IsReusable

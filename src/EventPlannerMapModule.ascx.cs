@@ -15,7 +15,7 @@ namespace EventPlannerModule
     {
         protected void Page_Load(object sender, EventArgs e)
         {
-            CSSTools.AddCss(this.Page, PortalId, addThemeCss:false);
+            CSSTools.AddCss(this.Page, PortalId, false);
             DotNetNuke.Framework.JavaScriptLibraries.JavaScript.RequestRegistration(DotNetNuke.Framework.JavaScriptLibraries.CommonJs.jQuery);
             DotNetNuke.Framework.JavaScriptLibraries.JavaScript.RequestRegistration(DotNetNuke.Framework.JavaScriptLibraries.CommonJs.jQueryUI);
             DotNetNuke.Framework.JavaScriptLibraries.JavaScript.RequestRegistration(DotNetNuke.Framework.JavaScriptLibraries.CommonJs.jQueryMigrate);

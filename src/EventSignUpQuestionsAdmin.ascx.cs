@@ -75,7 +75,7 @@ namespace EventPlannerModule
                     pnlTemplateDetails.Visible = false;
 
                     signUpQuestions =
-                          EventSignUpQuestion.GetAllGlobalEventSignUpQuestions(ModuleId, false);
+                          EventSignUpQuestion.GetAllGlobalEventSignUpQuestions(-ModuleId, false);
 
                     break;
                 case SignUpQuestionMode.Template:

@@ -15,7 +15,6 @@ namespace EventPlannerModule
     using DotNetNuke.Common;
 
     using DotNetNuke.Entities.Users;
-    using EventPlannerModule.Cache;
     using DotNetNuke.Security.Roles;
     using DotNetNuke.Framework;
 

@@ -5,6 +5,7 @@ using EventPlannerModule.BLL;
 using EventPlannerModule.BLL.Attractions;
 using EventPlannerModule.BLL.TemplateEngine;
 using EventPlannerModule.Data;
+using EventCategory = EventPlannerModule.Model.EventCategory;
 using EventPlannerModule.Lucene.AttractionSearch;
 using EventPlannerModule.Model;
 using System;

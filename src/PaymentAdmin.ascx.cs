@@ -4,7 +4,6 @@ using System;
 using System.Linq;
 using DotNetNuke.Services.Log.EventLog;
 using EventPlannerModule.BLL;
-using EventPlannerModule.Helpers;
 using EventPlannerModule.Model;
 using EventPlannerModule.Providers.Checkout;
 using EventPlannerModule.Providers.Checkout.AuthorizeNet;

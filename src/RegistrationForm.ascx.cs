@@ -46,7 +46,7 @@ namespace EventPlannerModule
             }
         }
 
-        public void LoadControl(EventPlannerModule.Model.Event eventObject, UserAddress user, DateTime eventStartDate, DateTime eventEndDate, Boolean isWaitList, Int32? guestNumber)
+        public void LoadControl(EventPlannerModule.Model.Event eventObject, UserAddress user, DateTime eventStartDate, DateTime eventEndDate, Boolean isWaitList, Int32? guestNumber = null)
         {
             LocalResourceFile = DotNetNuke.Common.Globals.ResolveUrl("~/desktopmodules/EventPlannerModule/app_localresources/signuptoevent.ascx.resx");
 
@@ -71,7 +71,7 @@ namespace EventPlannerModule
             templateObject.StartDate = eventStartDate;
             templateObject.EndDate = eventEndDate;
             templateObject.IsWaitList = isWaitList;
-            pnlStandardHeaderInfo.Controls.Add(TemplateController.RenderRazorScript(TemplateController.CalculateRazorScriptPath(EventPlannerSettings.BookingHeaderTemplate), templateObject));
+            pnlStandardHeaderInfo.Controls.Add(TemplateController.RenderRazorScript(this, TemplateController.CalculateRazorScriptPath(EventPlannerSettings.BookingHeaderTemplate), templateObject));
 
 
             if (eventObject.IsFixedRate)

@@ -120,7 +120,7 @@ namespace EventPlannerModule {
                     ddlStoreRegion.DataBind();
                     ddlStoreRegion.ClearSelection();
 
-                    ddlLuceneStemmer.DataSource = CartViper.Lucene.Net.Analysis.Snowball.SnowballAnalyzer.AvailableStemmers();
+                    ddlLuceneStemmer.DataSource = typeof(global::Lucene.Net.Analysis.Snowball.SnowballAnalyzer).Assembly.GetTypes().Where(t => t.Namespace == "Lucene.Net.Tartarus.Snowball.Ext" && t.Name.EndsWith("Stemmer")).Select(t => t.Name.Substring(0, t.Name.Length - "Stemmer".Length)).OrderBy(n => n).ToList();
                     ddlLuceneStemmer.DataBind();
                     ddlLuceneStemmer.Items.Insert(0, new System.Web.UI.WebControls.ListItem("- None -"));
                     EventPlannerPortalSetting eventPlannerPortalSetting = new EventPlannerPortalSetting(PortalId);

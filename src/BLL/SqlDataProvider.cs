@@ -10,6 +10,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using Event = EventPlannerModule.Model.Event;
+using EventCategory = EventPlannerModule.Model.EventCategory;
 
 namespace EventPlannerModule.BLL
 {

@@ -1166,7 +1166,7 @@ namespace EventPlannerModule.Data
 			}
 		}
 
-		public static IList<Attraction> GetAllAttractions(int moduleId, bool includeArchived) {
+		public static IList<Attraction> GetAllAttractions(int moduleId, bool includeArchived = false) {
 			List<Attraction> attractions = All().Where(x => x.ModuleId == moduleId).OrderBy(x => x.AttractionName).ToList();
 			if (!includeArchived)
 				attractions = attractions.Where(x => !x.IsArchived).ToList();

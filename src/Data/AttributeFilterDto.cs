@@ -9,7 +9,6 @@ using EventPlannerModule.Data;
 using DotNetNuke.Services;
 using DotNetNuke.Services.Exceptions;
 using DotNetNuke.Services.Localization;
-using NodaTime;
 
 namespace EventPlannerModule.Data
 {

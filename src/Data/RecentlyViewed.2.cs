@@ -1,12 +1,12 @@
 using System.Collections.Generic;
-using EventPlannerModule.Data.Utility;
+using EventPlannerModule.BLL;
 using System.Web;
 using EventPlannerModule.Model;
 using DotNetNuke.Common;
 
 namespace EventPlannerModule.Data
 {
-    public class RecentlyViewed
+    public partial class RecentlyViewed
     {
         const int NumberOfItemsToTrack = 15;
 
@@ -18,11 +18,6 @@ namespace EventPlannerModule.Data
         public static void UpdateEventsRecetlyViewed(string cookieId, string eventIds)
         {
             EventController.EventsRecentlyViewedAddIfNew(cookieId, eventIds, NumberOfItemsToTrack);
-        }
-
-        public static IList<Event>GetUsersRecentlyViewed(string cookiedId)
-        {
-            return EventController.GetRecentlyViewedEvents(cookiedId);
         }
     }
 }

@@ -18,7 +18,7 @@ namespace EventPlannerModule.Data
  /// <summary>
  /// Strongly-typed collection for the RecentlyViewed class.
  /// </summary>
-    public class RecentlyViewed : IActiveRecord
+    public partial class RecentlyViewed : IActiveRecord
     {
         #region Built-in testing
 

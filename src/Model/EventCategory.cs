@@ -87,7 +87,7 @@ namespace EventPlannerModule.Model {
 			return catName;
 		}
 
-		public static IList<EventCategory> GetAllModuleCategories(int moduleId, bool includeArchived, bool useCache, bool filterForPermission) {
+		public static IList<EventCategory> GetAllModuleCategories(int moduleId, bool includeArchived = false, bool useCache = false, bool filterForPermission = false) {
 			IList<EventCategory> categories = null;
 			const string cacheKey = "selmeza_all_cats_{0}";
 			string cacheKeyWithPortalIdModuleId = string.Format(cacheKey, moduleId);

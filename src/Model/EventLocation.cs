@@ -24,7 +24,7 @@ namespace EventPlannerModule.Model
         {
         }
 
-        [BackupIgnore]
+        [DataMember, BackupIgnore]
         public int PositionInArray { get; set; }
 
         #region Database Mapped Properties
@@ -345,7 +345,7 @@ namespace EventPlannerModule.Model
         #endregion
 
         #region Static methods
-        public static IList<EventLocation> GetAllLocations(int moduleId, bool includeArchived, bool useCache)
+        public static IList<EventLocation> GetAllLocations(int moduleId, bool includeArchived = false, bool useCache = false)
         {
             IList<EventLocation> locations = null;
             var cacheKey = string.Format("selmeza_all_locations_{0}", moduleId);
@@ -415,7 +415,7 @@ namespace EventPlannerModule.Model
             return retval;
         }
 
-        public static EventLocation GetLocation(int locationId, bool useCache)
+        public static EventLocation GetLocation(int locationId, bool useCache = true)
         {
             EventLocation retval = null;
             var cacheKey = string.Format("selmeza_location_{0}", locationId);

@@ -7,7 +7,6 @@ using DotNetNuke.Entities.Controllers;
 using DotNetNuke.Entities.Tabs;
 using DotNetNuke.Entities.Users;
 using EventPlannerModule.Data;
-using EventPlannerModule.Data.Utility;
 using EventPlannerModule.Model;
 using System.Globalization;
 using DotNetNuke.Entities.Modules;

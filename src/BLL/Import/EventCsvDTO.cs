@@ -16,6 +16,7 @@ using EventPlannerModule.Model;
 using DotNetNuke.Services.Localization;
 using DotNetNuke.Common;
 using EventPlannerModule.Data;
+using EventCategory = EventPlannerModule.Model.EventCategory;
 
 namespace EventPlannerModule.BLL.Import
 {

@@ -1,7 +1,4 @@
 using System;
-using EventPlannerModule.BLL.DataAccess;
-using EventPlannerModule.DAL;
-using EventPlannerModule.BLL.LuceneSearch;
 using DotNetNuke.Entities.Users;
 
 namespace EventPlannerModule.BLL.License

@@ -7,6 +7,6 @@ namespace EventPlannerModule.BLL.License
 
     public enum EventPlannerLicenseResult
     {
-        Valid, MissingOrInvalidHmac, TrialExpired, TrialPeriod, NotInstalled
+        Valid, MissingOrInvalidHmac, TrialExpired, TrialPeriod, NotInstalled, Expired
     }
 }

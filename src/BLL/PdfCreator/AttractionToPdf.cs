@@ -23,17 +23,17 @@ namespace EventPlannerModule.BLL.PdfCreator
     {
         private XFont HeaderFont
         {
-            get { return new XFont("Times New Roman", 20, XFontStyle.Bold); }
+            get { return new XFont("Times New Roman", 20, XFontStyleEx.Bold); }
         }
 
         private XFont LargeNormalFont
         {
-            get { return new XFont("Times New Roman", 14, XFontStyle.Bold); }
+            get { return new XFont("Times New Roman", 14, XFontStyleEx.Bold); }
         }
 
         private XFont NormalFont
         {
-            get { return new XFont("Times New Roman", 12, XFontStyle.Regular); }
+            get { return new XFont("Times New Roman", 12, XFontStyleEx.Regular); }
         }
 
         private string SharedResourceFile

@@ -27,7 +27,7 @@ namespace EventPlannerModule.BLL.PdfCreator
 
         private XFont NormalFont
         {
-            get { return new XFont("Times New Roman", 10, XFontStyle.Regular); }
+            get { return new XFont("Times New Roman", 10, XFontStyleEx.Regular); }
         }
 
         private string SharedResourceFile
@@ -37,17 +37,17 @@ namespace EventPlannerModule.BLL.PdfCreator
 
         private XFont HeaderFont
         {
-            get { return new XFont("Times New Roman", 36, XFontStyle.Bold); }
+            get { return new XFont("Times New Roman", 36, XFontStyleEx.Bold); }
         }
 
         private XFont LargeNormalFont
         {
-            get { return new XFont("Times New Roman", 20, XFontStyle.Bold); }
+            get { return new XFont("Times New Roman", 20, XFontStyleEx.Bold); }
         }
 
         private XFont LargeNormalFontItalic
         {
-            get { return new XFont("Times New Roman", 20, XFontStyle.Italic); }
+            get { return new XFont("Times New Roman", 20, XFontStyleEx.Italic); }
         }
 
         private BookingGuest Booking { get; set; }

@@ -67,7 +67,7 @@ namespace EventPlannerModule.BLL.PdfCreator
         {
             get
             {
-                return new XFont("Times New Roman", 13, XFontStyle.Bold);
+                return new XFont("Times New Roman", 13, XFontStyleEx.Bold);
             }
         }
 
@@ -75,7 +75,7 @@ namespace EventPlannerModule.BLL.PdfCreator
         {
             get
             {
-                return new XFont("Times New Roman", 11, XFontStyle.Bold);
+                return new XFont("Times New Roman", 11, XFontStyleEx.Bold);
             }
         }
 

@@ -13,8 +13,6 @@ using System.Runtime.Remoting;
 using EventPlannerModule.Model.Images;
 using EventPlannerModule.Extensions;
 using EventPlannerModule.Model;
-using EventPlannerModule.Entities;
-using EventPlannerModule.Controllers;
 
 namespace EventPlannerModule.BLL.PdfCreator
 {
@@ -24,14 +22,14 @@ namespace EventPlannerModule.BLL.PdfCreator
 		{
 			get
 			{
-				return new XFont("Times New Roman", 18, XFontStyle.Bold);
+				return new XFont("Times New Roman", 18, XFontStyleEx.Bold);
 			}
 		}
 		private XFont LargeNormalFont
 		{
 			get
 			{
-				return new XFont("Times New Roman", 14, XFontStyle.Bold);
+				return new XFont("Times New Roman", 14, XFontStyleEx.Bold);
 			}
 		}
 		private XFont NormalFont

@@ -47,6 +47,24 @@ namespace EventPlannerModule.BLL.RecurringEvents
     }
 
     /// <summary>
+    /// MonthlySpecificDatePartTwo regen categories: the kind of day that MonthlySpecificDatePartOne counts
+    /// </summary>
+    public enum MonthlySpecificDatePartTwo
+    {
+        NotSet = -1,
+        Day = 0,
+        Weekday = 1,
+        WeekendDay = 2,
+        Sunday = 3,
+        Monday = 4,
+        Tuesday = 5,
+        Wednesday = 6,
+        Thursday = 7,
+        Friday = 8,
+        Saturday = 9
+    }
+
+    /// <summary>
     /// RecurrenceType regen categories
     /// </summary>
     public enum RecurrenceType

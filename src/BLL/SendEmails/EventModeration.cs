@@ -2,7 +2,6 @@ using DotNetNuke.Common;
 using DotNetNuke.Services.Localization;
 using DotNetNuke.Services.Mail;
 using EventPlannerModule.BLL.TemplateEngine;
-using EventPlannerModule.BLL.TimeZones;
 using EventPlannerModule.Extensions;
 using EventPlannerModule.Model;
 using System.Collections.Generic;
@@ -35,7 +34,7 @@ namespace EventPlannerModule.BLL.SendEmails
                             emailAddress,
                             "",
                             subject,
-                            TemplateController.ParseTemplate<dynamic>(template1, data: (System.Dynamic.ExpandoObject)data, processor: ProcessToken).RenderToHtmlString(),
+                            TemplateController.ParseTemplate<dynamic>(template1, null, ProcessToken, (System.Dynamic.ExpandoObject)data).RenderToHtmlString(),
                             "",
                             "html",
                             "",
@@ -86,7 +85,7 @@ namespace EventPlannerModule.BLL.SendEmails
                         eventObject.CreatorEmailAddress,
                         "",
                         Localization.GetString("lblEventToModeratedEmailSubject", sharedResourceFileName),
-                        TemplateController.ParseTemplate<System.Dynamic.ExpandoObject>(template, data: (System.Dynamic.ExpandoObject)data, processor: ProcessToken).RenderToHtmlString(),
+                        TemplateController.ParseTemplate<System.Dynamic.ExpandoObject>(template, null, ProcessToken, (System.Dynamic.ExpandoObject)data).RenderToHtmlString(),
                         "",
                         "html",
                         "",

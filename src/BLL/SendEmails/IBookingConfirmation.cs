@@ -1,7 +1,4 @@
 using DotNetNuke.Entities.Users;
-using EventPlannerModule.BLL.EmailHelper;
-using EventPlannerModule.BLL.Payment;
-using EventPlannerModule.BLL.Triggers;
 using EventPlannerModule.Data;
 using EventPlannerModule.Extensions;
 using EventPlannerModule.Model;

@@ -13,7 +13,6 @@ using DotNetNuke.Entities.Modules;
 using DotNetNuke.Common.Lists;
 using DotNetNuke.Common.Utilities;
 using DotNetNuke.Entities.Portals;
-using EventPlannerModule.Model.Filter;
 using EventPlannerModule.Model.SignUpToEvent;
 
 namespace EventPlannerModule.BLL.SiteMap

@@ -22,7 +22,6 @@ using System.Web.UI.WebControls;
 using System.Dynamic;
 using DotNetNuke.Services.Cache;
 using System.Drawing;
-using DDay.iCal;
 using EventPlannerModule.BLL.Tax;
 using System.Reflection;
 

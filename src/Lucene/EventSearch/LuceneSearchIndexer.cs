@@ -15,15 +15,16 @@ using System.Text;
 using System.Data;
 using System.Web;
 using System.IO;
-using CartViper.Lucene.Net.Index;
-using CartViper.Lucene.Net.QueryParsers;
-using CartViper.Lucene.Net.Analysis.Standard;
-using CartViper.Lucene.Net.Documents;
-using CartViper.Lucene.Net.Store;
-using CartViper.Lucene.Net.Search;
-using CartViper.Lucene.Net.Util;
-using CartViper.Lucene.Net.Analysis;
-using CartViper.Lucene.Net.Analysis.Snowball;
+using Lucene.Net.Index;
+using Lucene.Net.QueryParsers.Classic;
+using Lucene.Net.Analysis.Standard;
+using Lucene.Net.Documents;
+using Lucene.Net.Store;
+using Lucene.Net.Search;
+using Lucene.Net.Util;
+using Lucene.Net.Analysis;
+using Lucene.Net.Analysis.Core;
+using Lucene.Net.Analysis.Snowball;
 using EventPlannerModule.Model;
 using DotNetNuke.Services.Exceptions;
 using DotNetNuke.Services.Localization;
@@ -31,7 +32,7 @@ using EventPlannerModule.BLL;
 using EventPlannerModule.Extensions;
 using EventPlannerModule.Data;
 using Directory = System.IO.Directory;
-using Version = CartViper.Lucene.Net.Util.Version;
+using Version = Lucene.Net.Util.LuceneVersion;
 
 namespace EventPlannerModule.Lucene.EventSearch
 {
@@ -83,15 +84,23 @@ namespace EventPlannerModule.Lucene.EventSearch
             // and parsing, or terms will not match.
             if (this.EventSettings.SearchStemmerFilter != null)
             {
-                Analyzer = new SnowballAnalyzer(Version.LUCENE_30, this.EventSettings.SearchStemmerFilter);
+                Analyzer = new SnowballAnalyzer(Version.LUCENE_48, this.EventSettings.SearchStemmerFilter);
             }
             else
             {
-                Analyzer = new StandardAnalyzer(Version.LUCENE_30);
+                Analyzer = new StandardAnalyzer(Version.LUCENE_48);
             }
         }
 
         private HttpContext CurrentHttpContext { get; set; }
+
+        /// <summary>
+        /// Opens a writer on the index folder; create discards any existing index contents.
+        /// </summary>
+        private IndexWriter OpenWriter(bool create)
+        {
+            return new IndexWriter(FSDirectory.Open(IndexLocation), new IndexWriterConfig(Version.LUCENE_48, this.Analyzer) { OpenMode = create ? OpenMode.CREATE : OpenMode.CREATE_OR_APPEND, MergePolicy = new LogByteSizeMergePolicy() });
+        }
 
         /// <summary>
         /// Index search that holds the current reference to the indexer
@@ -189,7 +198,7 @@ namespace EventPlannerModule.Lucene.EventSearch
                 }
                 // True only when Lucene finds index files in the folder; an empty folder counts as
                 // no index.
-                return IndexReader.IndexExists(FSDirectory.Open(IndexLocation));
+                return DirectoryReader.IndexExists(FSDirectory.Open(IndexLocation));
             }
         }
 
@@ -205,14 +214,14 @@ namespace EventPlannerModule.Lucene.EventSearch
                 {
                     // The create flag is !IndexExists, which is false here because the index was
                     // just found, so the existing index is opened rather than wiped.
-                    using (IndexWriter writer = new IndexWriter(FSDirectory.Open(IndexLocation), this.Analyzer, !IndexExists, IndexWriter.MaxFieldLength.UNLIMITED))
+                    using (IndexWriter writer = OpenWriter(!IndexExists))
                     {
-                        writer.MergeFactor = 150;
+                        ((LogMergePolicy)writer.Config.MergePolicy).MergeFactor = 150;
                         // set merge factor extra high to improve speed as its a readonly index on the client / Server
                         writer.DeleteDocuments(new Term("EventId", eventId.ToString()));
                         // Optimize merges segments and expunges the deleted entry from the files
                         // after the writer is closed.
-                        writer.Optimize();
+                        writer.ForceMerge(1);
                     }
                 }
             }
@@ -231,11 +240,11 @@ namespace EventPlannerModule.Lucene.EventSearch
             {
                 // Passing true for create discards any existing index contents, so the rebuild
                 // always starts empty.
-                using (IndexWriter writer = new IndexWriter(FSDirectory.Open(IndexLocation), this.Analyzer, true, IndexWriter.MaxFieldLength.UNLIMITED))
+                using (IndexWriter writer = OpenWriter(true))
                 {
-                    writer.SetMaxBufferedDocs(150);
+                    writer.Config.MaxBufferedDocs = 150;
                     // set merge factor extra high to improve speed as its a readonly index on the client/Server
-                    writer.MergeFactor = 350;
+                    ((LogMergePolicy)writer.Config.MergePolicy).MergeFactor = 350;
 
                     // Add Events to the index - Only add Active, non deleted and non moderated events
                     List<Event> allEventsForIndex = EventController.GetEventsByPortal(PortalId).Where(e => e.IsDeleted == false && e.IsActive == true && e.RequiresModeration == false).ToList();
@@ -244,7 +253,7 @@ namespace EventPlannerModule.Lucene.EventSearch
                     {
                         writer.AddDocument(this.CreateIndexDocument(evt));
                     }
-                    writer.Optimize();
+                    writer.ForceMerge(1);
                 }
                 // Recording the version lets IndexIsCurrentVersion return true, so Search does not
                 // rebuild again on every call.
@@ -272,10 +281,10 @@ namespace EventPlannerModule.Lucene.EventSearch
                     return;
                 }
 
-                using (IndexWriter writer = new IndexWriter(FSDirectory.Open(IndexLocation), this.Analyzer, !IndexExists, IndexWriter.MaxFieldLength.UNLIMITED))
+                using (IndexWriter writer = OpenWriter(!IndexExists))
                 {
                     // set merge factor extra high to improve speed as its a readonly index on the client / Server
-                    writer.MergeFactor = 150;
+                    ((LogMergePolicy)writer.Config.MergePolicy).MergeFactor = 150;
                     // remove older index entry
                     Term searchTerm = new Term("EventId", eventInfo.EventId.ToString());
                     // Matches on the exact EventId string because that field is indexed without
@@ -287,11 +296,11 @@ namespace EventPlannerModule.Lucene.EventSearch
                     writer.AddDocument(CreateIndexDocument(eventInfo));
 
                     // make sure all changes are written to index
-                    writer.Flush(true, true, true);
+                    writer.Commit();
 
                     // Every exception in this method is discarded, so callers get no sign of a
                     // failed update.
-                    writer.Optimize();
+                    writer.ForceMerge(1);
                 }
             }
             catch
@@ -320,12 +329,12 @@ namespace EventPlannerModule.Lucene.EventSearch
 
                 // If no index exists yet, !IndexExists is true and a new index is created from
                 // this batch alone.
-                using (IndexWriter writer = new IndexWriter(FSDirectory.Open(IndexLocation), this.Analyzer, !IndexExists, IndexWriter.MaxFieldLength.UNLIMITED))
+                using (IndexWriter writer = OpenWriter(!IndexExists))
                 {
 
-                    writer.SetMaxBufferedDocs(150);
+                    writer.Config.MaxBufferedDocs = 150;
                     // set merge factor extra high to improve speed as its a readonly index on the client / Server
-                    writer.MergeFactor = 350;
+                    ((LogMergePolicy)writer.Config.MergePolicy).MergeFactor = 350;
 
                     // Add Event to the index
                     foreach (var evt in events)
@@ -339,9 +348,9 @@ namespace EventPlannerModule.Lucene.EventSearch
                     }
 
                     // make sure all changes are written to index
-                    writer.Flush(true, true, true);
+                    writer.Commit();
 
-                    writer.Optimize();
+                    writer.ForceMerge(1);
                 }
             }
             catch
@@ -508,7 +517,7 @@ namespace EventPlannerModule.Lucene.EventSearch
 
                 // The shared searcher is disposed after each search, so the next GetSearcher call
                 // opens a new one and sees the latest index.
-                IndexSearcher.Dispose();
+                IndexSearcher.IndexReader.Dispose();
                 IndexSearcher = null;
                 // select all events from database that match
                 List<Event> pagedResults = new List<Event>();
@@ -566,7 +575,7 @@ namespace EventPlannerModule.Lucene.EventSearch
                     switch (this.BaseFieldName[i])
                     {
                         case "EventSku":
-                            sParser = new QueryParser(Version.LUCENE_30, this.BaseFieldName[i], new KeywordAnalyzer());
+                            sParser = new QueryParser(Version.LUCENE_48, this.BaseFieldName[i], new KeywordAnalyzer());
                             // queryTerm itself is overwritten, so the fields after EventSku in the
                             // list parse the upper-cased and possibly quoted term.
                             queryTerm = queryTerm.ToUpper();
@@ -577,16 +586,16 @@ namespace EventPlannerModule.Lucene.EventSearch
                             break;
 
                         default:
-                            sParser = new QueryParser(Version.LUCENE_30, this.BaseFieldName[i], this.Analyzer);
+                            sParser = new QueryParser(Version.LUCENE_48, this.BaseFieldName[i], this.Analyzer);
                             break;
                     }
 
                     // The portal setting decides whether the words of a multi-word query must all
                     // match in a field (AND) or whether any one word is enough (OR).
                     if (eventSettings.LuceneDefaultOperator == EventPlannerPortalSetting.SearchOperator.Or)
-                        sParser.DefaultOperator = QueryParser.Operator.OR;
+                        sParser.DefaultOperator = Operator.OR;
                     else
-                        sParser.DefaultOperator = QueryParser.Operator.AND; 
+                        sParser.DefaultOperator = Operator.AND; 
 
                     var luceneTermQuery = sParser.Parse(queryTerm);
                     luceneTermQuery.Boost = BaseFieldBoost[i];
@@ -639,18 +648,18 @@ namespace EventPlannerModule.Lucene.EventSearch
         {
             if (IndexSearcher == null)
             { // No searcher yet, create a new IndexSearcher
-                IndexSearcher = new IndexSearcher(FSDirectory.Open(IndexLocation));
+                IndexSearcher = new IndexSearcher(DirectoryReader.Open(FSDirectory.Open(IndexLocation)));
 
                 return IndexSearcher;
             }
             else
             { // Searcher already exists
                 // Check for updates in files
-                if (!IndexSearcher.IndexReader.IsCurrent() && !File.Exists(Path.Combine(this.IndexLocation, "write.lock")))
+                if (!((DirectoryReader)IndexSearcher.IndexReader).IsCurrent() && !File.Exists(Path.Combine(this.IndexLocation, "write.lock")))
                 { // There is a new Lucene.NET index! Do not hit existing index ever! Fire off new connection
-                    IndexSearcher.Dispose();
+                    IndexSearcher.IndexReader.Dispose();
 
-                    IndexSearcher = new IndexSearcher(FSDirectory.Open(IndexLocation));
+                    IndexSearcher = new IndexSearcher(DirectoryReader.Open(FSDirectory.Open(IndexLocation)));
                 }
                 return IndexSearcher;
             }

@@ -37,25 +37,25 @@ namespace EventPlannerModule.Providers.Checkout
                 case PaymentGateway.PineApplePaymentsTransax:
                     PineAppleTransaxController pineAppletransaxController = new PineAppleTransaxController();
                     if (pineAppletransaxController.CompleteTransaction(booking, moduleSettings, cardNumber, expiryMonth.Value, expiryYear.Value, ccy, out failMessage) && string.IsNullOrEmpty(failMessage))
-                        booking.PaymentStatusId = PaymentStatus.Paid;
+                        booking.PaymentStatusId = (int)PaymentStatus.Paid;
                     else
-                        booking.PaymentStatusId = PaymentStatus.ControllerFail;
+                        booking.PaymentStatusId = (int)PaymentStatus.ControllerFail;
                     break;
                 case PaymentGateway.Vanco:
                     VancoPaymentsController vancoPaymentController = new VancoPaymentsController();
                     vancoPaymentController.ConfirmOrder(booking, moduleSettings, cardNumber, expiryMonth.Value, expiryYear.Value, ccy, out failMessage);
                     if (string.IsNullOrEmpty(failMessage))
-                        booking.PaymentStatusId = PaymentStatus.Paid;
+                        booking.PaymentStatusId = (int)PaymentStatus.Paid;
                     else
-                        booking.PaymentStatusId = PaymentStatus.ControllerFail;
+                        booking.PaymentStatusId = (int)PaymentStatus.ControllerFail;
                     break;
                 case PaymentGateway.PaperlessTransactions:
                     PaperlessPaymentController paperlessController = new PaperlessPaymentController();
                     paperlessController.ConfirmOrder(booking, moduleSettings, cardNumber, expiryMonth.Value, expiryYear.Value, ccy, out failMessage);
                     if (string.IsNullOrEmpty(failMessage))
-                        booking.PaymentStatusId = PaymentStatus.Paid;
+                        booking.PaymentStatusId = (int)PaymentStatus.Paid;
                     else
-                        booking.PaymentStatusId = PaymentStatus.ControllerFail;
+                        booking.PaymentStatusId = (int)PaymentStatus.ControllerFail;
                     break;
                 case PaymentGateway.PaymentExpressPxPay:
                     PaymentExpressPxPayController.ConfirmOrder(booking, moduleSettings);
@@ -68,30 +68,30 @@ namespace EventPlannerModule.Providers.Checkout
                     break;
                 case PaymentGateway.Stripe:
                     if (StripePaymentController.CompleteTransaction(booking, moduleSettings, cardNumber, expiryMonth.Value, expiryYear.Value, ccy, out failMessage))
-                        booking.PaymentStatusId = PaymentStatus.Paid;
+                        booking.PaymentStatusId = (int)PaymentStatus.Paid;
                     else
-                        booking.PaymentStatusId = PaymentStatus.Fail;
+                        booking.PaymentStatusId = (int)PaymentStatus.Fail;
                     break;
                 case PaymentGateway.PayPalPayFlow:
                     DOSaleCompleteCS payPalPayFlowController = new DOSaleCompleteCS(moduleSettings.PayPalPayFlowSettings.HostUrl, moduleSettings.PayPalPayFlowSettings.User, moduleSettings.PayPalPayFlowSettings.Vendor, moduleSettings.PayPalPayFlowSettings.Partner, moduleSettings.PayPalPayFlowSettings.Password);
                     //each user should have his own instance
                     //otherwise there is thread issue: 401 security header
                     if (payPalPayFlowController.ProcessPayment(booking, moduleSettings, cardNumber, expiryMonth.Value, expiryYear.Value, ccy, out failMessage))
-                        booking.PaymentStatusId = PaymentStatus.Paid;
+                        booking.PaymentStatusId = (int)PaymentStatus.Paid;
                     else
-                        booking.PaymentStatusId = PaymentStatus.Fail;
+                        booking.PaymentStatusId = (int)PaymentStatus.Fail;
                     break;
                 case PaymentGateway.AuthorizeNet:
                     AuthNetTransactionResult authNetResult = AuthNetController.CompleteTransaction(booking, moduleSettings, cardNumber, expiryMonth.Value, expiryYear.Value, ccy);
                     failMessage = authNetResult.Message.ToString();
                     if (authNetResult.Succeeded)
-                        booking.PaymentStatusId = PaymentStatus.Paid;
+                        booking.PaymentStatusId = (int)PaymentStatus.Paid;
                     else
-                        booking.PaymentStatusId = PaymentStatus.Fail;
+                        booking.PaymentStatusId = (int)PaymentStatus.Fail;
                     break;
                 case PaymentGateway.FreePayment:
                     EventBooking.StoreCheckoutLoggingMessage(booking.BookingId, "free booking");
-                    booking.PaymentStatusId = PaymentStatus.Paid;
+                    booking.PaymentStatusId = (int)PaymentStatus.Paid;
                     break;
                 case PaymentGateway.Offline:
                     EventBooking.StoreCheckoutLoggingMessage(booking.BookingId, string.Format("offline order: order total: {0}", booking.GrandTotal));
@@ -99,38 +99,38 @@ namespace EventPlannerModule.Providers.Checkout
                     //if we deduct seats instantly, for other payment methods, we deduct the seats straigtly when user clicks confirm button
                     if (moduleSettings.DeductOfflinePaymentSeatsInstantly)
                     {
-                        booking.PaymentStatusId = PaymentStatus.Offline;
+                        booking.PaymentStatusId = (int)PaymentStatus.Offline;
                     }
                     else
                     {
-                        booking.PaymentStatusId = PaymentStatus.PendingOffline;
+                        booking.PaymentStatusId = (int)PaymentStatus.PendingOffline;
                     }
                     break;
                 case PaymentGateway.HeartlandSecureSubmit:
                     string heartLandTransactionInfo = "";
                     if (HeartLandSecureSubmitController.DoPayment(booking, moduleSettings.HeartLandSettings, cardNumber, expiryMonth.Value, expiryYear.Value, int.Parse(ccy), out failMessage, out heartLandTransactionInfo))
                     {
-                        booking.PaymentStatusId = PaymentStatus.Paid;
+                        booking.PaymentStatusId = (int)PaymentStatus.Paid;
                         booking.HeartLandTransactionInfo = heartLandTransactionInfo;
                     }
                     else
-                        booking.PaymentStatusId = PaymentStatus.Fail;
+                        booking.PaymentStatusId = (int)PaymentStatus.Fail;
                     break;
                 case PaymentGateway.HeartlandSecureSubmitCheque:
                     heartLandTransactionInfo = "";
                     if (HeartLandSecureSubmitController.DoChequePayment(booking, moduleSettings.HeartLandSettings, routingNumber, accountNumber, checkNumber, checkName, drivingLicenseNumber, out failMessage, out heartLandTransactionInfo))
                     {
-                        booking.PaymentStatusId = PaymentStatus.Paid;
+                        booking.PaymentStatusId = (int)PaymentStatus.Paid;
                         booking.HeartLandTransactionInfo = heartLandTransactionInfo;
                     }
                     else
-                        booking.PaymentStatusId = PaymentStatus.Fail;
+                        booking.PaymentStatusId = (int)PaymentStatus.Fail;
                     break;
                 case PaymentGateway.EwayDirectPayments:
                     if (EwayDirectPaymentsController.CompleteTransaction(booking, moduleSettings, cardNumber, expiryMonth.Value, expiryYear.Value, ccy))
-                        booking.PaymentStatusId = PaymentStatus.Paid;
+                        booking.PaymentStatusId = (int)PaymentStatus.Paid;
                     else
-                        booking.PaymentStatusId = PaymentStatus.Fail;
+                        booking.PaymentStatusId = (int)PaymentStatus.Fail;
                     break;
                 case PaymentGateway.PayPalWebPaymentsStandard:
                     PayPalStandardController standardController = new PayPalStandardController(Globals.ResolveUrl(@"~/desktopmodules/eventplannermodule/app_localresources/signuptoevent.ascx.resx"), PortalSettings.Current.PortalId);
@@ -138,7 +138,7 @@ namespace EventPlannerModule.Providers.Checkout
                     return null;
                 case PaymentGateway.PayPalCheckout:
                     if (!PayPalCheckoutController.ConfirmOrder(booking, moduleSettings, out failMessage))
-                        booking.PaymentStatusId = PaymentStatus.Fail;
+                        booking.PaymentStatusId = (int)PaymentStatus.Fail;
                     else
                         return null;
                     break;

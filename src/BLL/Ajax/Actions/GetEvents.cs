@@ -10,6 +10,7 @@ using DotNetNuke.Services.Localization;
 using Microsoft.ApplicationBlocks.Data;
 using EventPlannerModule.BLL.TemplateEngine;
 using EventPlannerModule.Data;
+using EventCategory = EventPlannerModule.Model.EventCategory;
 using EventPlannerModule.Model;
 
 namespace EventPlannerModule.BLL.Ajax.Actions

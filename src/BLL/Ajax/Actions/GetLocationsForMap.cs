@@ -38,7 +38,7 @@ namespace EventPlannerModule.BLL.Ajax.Actions
 
                 if (locationsToMap.Count() == 0)
                 {
-                    return "{{\"result\":{false}, \"message\":\"No Markers\"}}";
+                    return "{\"result\":false, \"message\":\"No Markers\"}";
                 }
 
                 IList<EventLocation> eventsToReturn = new List<EventLocation>();
@@ -62,7 +62,7 @@ namespace EventPlannerModule.BLL.Ajax.Actions
             }
             catch
             {
-                result = "{{\"result\":{false}, \"message\":\"No Markers\"}}";
+                result = "{\"result\":false, \"message\":\"No Markers\"}";
             }
 
             return result;

@@ -27,7 +27,7 @@ namespace EventPlannerModule.BLL.Ajax.Actions
 
                 if (locationsToMap.Count() == 0)
                 {
-                    return "{{\"result\":{false}, \"message\":\"No Markers\"}}";
+                    return "{\"result\":false, \"message\":\"No Markers\"}";
                 }
 
                 IList<EventLocation> eventsToReturn = new List<EventLocation>();
@@ -52,7 +52,7 @@ namespace EventPlannerModule.BLL.Ajax.Actions
             }
             catch
             {
-                result = "{{\"result\":{false}, \"message\":\"No Markers\"}}";
+                result = "{\"result\":false, \"message\":\"No Markers\"}";
             }
 
             return result;

@@ -1,11 +1,6 @@
 using System;
 using System.Linq;
 using System.Web;
-using Lucene.Net;
-using Lucene.Net.Documents;
-using Lucene.Net.Index;
-using Lucene.Net.Analysis;
-using Lucene.Net.Analysis.Standard;
 using EventPlannerModule.Lucene.EventSearch;
 using EventPlannerModule.Lucene.EventSearch.AutoComplete;
 using EventPlannerModule.Model;
@@ -27,6 +22,7 @@ namespace EventPlannerModule.BLL.Ajax.Actions
             string searchDisplayed = context.Request["search"];
             LuceneSearchIndexer indexer = new LuceneSearchIndexer(this.PortalId, HttpContext.Current, "");
             SearchAutoCompleteService service = new SearchAutoCompleteService(this.PortalId, indexer.CurrentLanguage, indexer.IndexLocation, HttpContext.Current);
+            service.BuildIndex();
 
             var suggestions = service.SuggestTermsFor(searchDisplayed).ToArray();
 

@@ -6,7 +6,7 @@
 using System.Collections.Generic;
 using System.Web;
 using System.IO;
-using CartViper.Lucene.Net.Store;
+using Lucene.Net.Store;
 using Directory = System.IO.Directory;
 
 namespace EventPlannerModule.Lucene.EventSearch.AutoComplete
@@ -33,8 +33,8 @@ namespace EventPlannerModule.Lucene.EventSearch.AutoComplete
 
         public void BuildIndex()
         {
-            // Suggestions come only from the terms of the "ProductName" field in the source index.
-            this.searchAutoComplete.BuildAutoCompleteIndex(FSDirectory.Open(this.indexFolder), "ProductName");
+            // Suggestions come only from the terms of the "EventName" field in the source index.
+            this.searchAutoComplete.BuildAutoCompleteIndex(FSDirectory.Open(this.indexFolder), "EventName");
         }
 
         public IEnumerable<string> SuggestTermsFor(string term)

@@ -3,7 +3,7 @@ using System.Linq;
 using System.Web.Script.Serialization;
 using System.Net;
 using System.IO;
-using EventPlannerModule.External.Newtonsoft.Json;
+using Newtonsoft.Json;
 using System.Globalization;
 using EventPlannerModule.Model.SignUpToEvent;
 using EventPlannerModule.Model;

@@ -196,7 +196,7 @@ namespace EventPlannerModule.Providers.Checkout.PayPalCheckout
             if (alreadyRegistered)
             {
                 var listed = api.ListWebhooks();
-                var webhooks = listed.Body == null ? null : listed.Body["webhooks"] as EventPlannerModule.External.Newtonsoft.Json.Linq.JArray;
+                var webhooks = listed.Body == null ? null : listed.Body["webhooks"] as Newtonsoft.Json.Linq.JArray;
                 var existing = webhooks == null
                     ? null
                     : webhooks.FirstOrDefault(w => string.Equals((string)w["url"], listenerUrl, StringComparison.OrdinalIgnoreCase));

@@ -10,8 +10,8 @@ using DotNetNuke.Services.Exceptions;
 using DotNetNuke.Services.Localization;
 using EventPlannerModule.BLL.Logging;
 using EventPlannerModule.BLL.SalesForce;
-using EventPlannerModule.External.Newtonsoft.Json;
-using EventPlannerModule.External.Newtonsoft.Json.Linq;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
 using EventPlannerModule.Model;
 using EventPlannerModule.Model.SignUpToEvent;
 

@@ -8,8 +8,8 @@
  */
 using System;
 using System.Collections.Generic;
-using EventPlannerModule.External.Newtonsoft.Json;
-using EventPlannerModule.External.Newtonsoft.Json.Linq;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
 
 namespace EventPlannerModule.Providers.Checkout.PayPalCheckout
 {

@@ -1,6 +1,6 @@
 using DotNetNuke.Common.Utilities;
 using DotNetNuke.Entities.Users;
-using EventPlannerModule.External.Newtonsoft.Json;
+using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using System.Globalization;

@@ -118,11 +118,11 @@ namespace EventPlannerModule.Providers.Checkout.VirtualMerchant
 
             if (isSuccess)
             {
-                booking.PaymentStatusId = PaymentStatus.Paid;
+                booking.PaymentStatusId = (int)PaymentStatus.Paid;
             }
             else
             {
-                booking.PaymentStatusId = PaymentStatus.Fail;
+                booking.PaymentStatusId = (int)PaymentStatus.Fail;
             }
             booking.Save();
             

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using EventPlannerModule.BLL.RecurringEvents;
 using EventPlannerModule.BLL.Tax;
-using EventPlannerModule.External.Newtonsoft.Json;
+using Newtonsoft.Json;
 using System.Linq;
 using System.Web;
 using EventPlannerModule.Data;

@@ -5,6 +5,7 @@ using System.Web;
 using System.Web.Script.Serialization;
 using EventPlannerModule.BLL.AttributeDefinition;
 using EventPlannerModule.BLL.Logging;
+using EventPlannerModule.Data;
 using EventPlannerModule.Extensions;
 using DNNException = DotNetNuke.Services.Exceptions.Exceptions;
 

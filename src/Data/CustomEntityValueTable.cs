@@ -1,0 +1,59 @@
+using System.Data;
+using EventPlannerModule.External.SubSonic.DataProviders;
+using EventPlannerModule.External.SubSonic.Schema;
+
+namespace EventPlannerModule.Data
+{
+    public class CustomEntityValueTable : DatabaseTable
+    {
+        public CustomEntityValueTable(IDataProvider provider) : base(DnnHelper.ObjectQualifier() + "tblSelmeZaEventsCustomEntityValue", provider) {
+            ClassName = "CustomEntityValue";
+            SchemaName = DnnHelper.SchemaName();
+
+            Columns.Add(new DatabaseColumn("Id", this) {
+                IsPrimaryKey = true,
+                DataType = DbType.Int32,
+                IsNullable = false,
+                AutoIncrement = true,
+                IsForeignKey = false,
+	            MaxLength = 0
+            });
+
+            Columns.Add(new DatabaseColumn("EntityId", this) {
+                IsPrimaryKey = false,
+                DataType = DbType.Int32,
+                IsNullable = false,
+                AutoIncrement = false,
+                IsForeignKey = false,
+	            MaxLength = 0
+            });
+
+            Columns.Add(new DatabaseColumn("EntityValue", this) {
+                IsPrimaryKey = false,
+                DataType = DbType.String,
+                IsNullable = false,
+                AutoIncrement = false,
+                IsForeignKey = false,
+	            MaxLength = 255
+            });
+
+            Columns.Add(new DatabaseColumn("SortOrder", this) {
+                IsPrimaryKey = false,
+                DataType = DbType.Int32,
+                IsNullable = false,
+                AutoIncrement = false,
+                IsForeignKey = false,
+	            MaxLength = 0
+            });
+
+            Columns.Add(new DatabaseColumn("DefaultSelected", this) {
+                IsPrimaryKey = false,
+                DataType = DbType.Boolean,
+                IsNullable = false,
+                AutoIncrement = false,
+                IsForeignKey = false,
+	            MaxLength = 0
+            });
+        }
+    }
+}
