@@ -67,7 +67,33 @@ namespace EventPlannerModule
             this.pnlOffline.Visible = EventPlannerSettings.AcceptOfflinePayment;
             this.pnlOnline.Visible = EventPlannerSettings.AcceptingAnyOnlinePayment();
 
-            this.LoadPage();
+            // the fields keep what was posted back; the image gallery is a dynamic control, made on every request
+            if (!this.IsPostBack)
+                this.LoadPage();
+
+            this.LoadImageControl();
+        }
+
+        /// <summary>
+        /// Loads the image gallery of a saved event, or tells that the images and tabs wait for the first save.
+        /// </summary>
+        private void LoadImageControl()
+        {
+            this.pnlAddImage.Controls.Clear();
+            if (this.EventId.HasValue)
+            {
+                var addImages = (AddEditEventImagesAdmin)this.LoadControl(string.Format("{0}AddEditEventImagesAdmin.ascx", this.ControlPath));
+                addImages.ModuleConfiguration = this.ModuleConfiguration;
+                addImages.ParentControl = this;
+                addImages.ID = "image";
+                this.pnlAddImage.Controls.Add(addImages);
+            }
+            else
+            {
+                this.pnlAddImage.Controls.Add(new Label { Text = "Please save your event to enable this section" });
+                this.pnlTabs.Controls.Clear();
+                this.pnlTabs.Controls.Add(new Label { Text = "Please save your event to enable this section" });
+            }
         }
 
         #region Page and Init Functions
@@ -186,23 +212,11 @@ namespace EventPlannerModule
 
                 dates = RecurringEventDate.All().Where(x => x.EventId == this.EventId.Value).OrderByDescending(x => x.StartDate).ToList();
 
-                this.pnlAddImage.Controls.Clear();
-                var addImages = (AddEditEventImagesAdmin)this.LoadControl(string.Format("{0}AddEditEventImagesAdmin.ascx", this.ControlPath));
-                addImages.ModuleConfiguration = this.ModuleConfiguration;
-                addImages.ParentControl = this;
-                addImages.ID = "image";
-                this.pnlAddImage.Controls.Add(addImages);
-
                 this.gvTabs.DataSource = EventTab.GetAllEventTabs(this.Event.EventId);
                 this.gvTabs.DataBind();
             }
             else
             {
-                this.pnlAddImage.Controls.Clear();
-                this.pnlAddImage.Controls.Add(new Label { Text = "Please save your event to enable this section" });
-                this.pnlTabs.Controls.Clear();
-                this.pnlTabs.Controls.Add(new Label { Text = "Please save your event to enable this section" });
-
                 pricingTiers.Add(new EventPriceTier { TierName = "No: Adult Places" });
                 this.chkAllowReviews.Checked = EventPlannerSettings.DefaultAllowReviews;
                 this.chkAllowUsersToSignUp.Checked = EventPlannerSettings.DefaultAllowRegistration;

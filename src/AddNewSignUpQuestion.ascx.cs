@@ -94,9 +94,9 @@ namespace EventPlannerModule
                 rdAskQuestionTo.Items.Add(new ListItem(Model.SignUpToEvent.QuestionAskedTo.ALL_ATTENDEES.ToString(), ((int)Model.SignUpToEvent.QuestionAskedTo.ALL_ATTENDEES).ToString()));
                 rdAskQuestionTo.Items.Add(new ListItem(Model.SignUpToEvent.QuestionAskedTo.PRIMARY_ATTENDEE_ONLY.ToString(), ((int)Model.SignUpToEvent.QuestionAskedTo.PRIMARY_ATTENDEE_ONLY).ToString()));
                 rdAskQuestionTo.Items.Add(new ListItem(Model.SignUpToEvent.QuestionAskedTo.ADDITIONAL_ATTENDEES_ONLY.ToString(), ((int)Model.SignUpToEvent.QuestionAskedTo.ADDITIONAL_ATTENDEES_ONLY).ToString()));
-            }
 
-            this.LoadPage();
+                this.LoadPage();
+            }
         }
 
         /// <summary>

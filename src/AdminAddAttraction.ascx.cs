@@ -69,7 +69,12 @@ namespace EventPlannerModule
             {
                 var nav = new NavigationWrapper(Request.QueryString);
                 if (nav.AttractionId  > 0)
-                    return Attraction.SingleOrDefault(x => x.AttractionId == nav.AttractionId);
+                {
+                    //a user who may only add gets his own attractions alone
+                    var attraction = Attraction.SingleOrDefault(x => x.AttractionId == nav.AttractionId);
+                    if (attraction != null && (!HasAddEventsOnlyRole() || attraction.OwnerId == UserId))
+                        return attraction;
+                }
                 return new Attraction();
             }
         }
@@ -93,6 +98,7 @@ namespace EventPlannerModule
                 {
                     //Hide Save. Moderator should always choose to accept or reject
                     lnlSave.Visible = false;
+                    pnlModeration.Visible = pnlModerationTab.Visible = HasManageEventsRole();
                 }
 
                 var attrributes = AttributeDefController.GetEntityAttributeDefinition<Attraction>(PortalId);
@@ -234,6 +240,7 @@ namespace EventPlannerModule
                     if (newRecord)
                     {
                         att.OwnerId = UserId;
+                        att.RequiresModeration = HasAddEventsOnlyRole() && EventPlannerSettings.AddUserOnlyEventsRequireModeration;
                     }
 
                     att.SocialMediaCode = txtSocialMediaCode.Text;
@@ -303,8 +310,14 @@ namespace EventPlannerModule
                         ec.Save();
                     }
 
+                    if (newRecord && att.RequiresModeration)
+                    {
+                        att.TabId = TabId;
+                        att.SendRequiresModerationEmail(EventPlannerSettings);
+                    }
+
                     //Index attraction
-                    if (!att.IsArchived)
+                    if (!att.IsArchived && !att.RequiresModeration)
                         new LuceneSearchIndexer(PortalId, Context, "").AddUpdateAttractionToIndex(att);
                     else
                         new LuceneSearchIndexer(PortalId, Context, "").DeleteAttractionFromIndex(att.AttractionId);
@@ -511,6 +524,8 @@ namespace EventPlannerModule
                 attraction.IsArchived = !acceptChanges;
                 attraction.RequiresModeration = false;
                 attraction.Save();
+                if (acceptChanges)
+                    new LuceneSearchIndexer(PortalId, Context, "").AddUpdateAttractionToIndex(attraction);
 
                 //Send an email if we can
                 if (string.IsNullOrEmpty(attraction.CreatorEmailAddress))

@@ -139,7 +139,7 @@ namespace EventPlannerModule
             switch (e.CommandName)
             {
                 case "delete":
-                    string[] split = e.CommandArgument.ToString().Split(':');
+                    string[] split = e.CommandArgument.ToString().Split(new[] { ':' }, 2);
                     CustomEventAttribute.DeleteCustomAttributeValues(split[1].Trim(), int.Parse(split[0].Trim()), TabModuleId, ModuleId);
                     SetUpEdit(CustomEventAttribute.SingleOrDefault(x => x.Id == int.Parse(ViewState["id"].ToString())));
                     break;

@@ -29,6 +29,8 @@ namespace EventPlannerModule
 
         private void LoadPage()
         {
+            ViewState["startDate"] = calStartDate.SelectedDate.Value;
+            ViewState["endDate"] = calEndDate.SelectedDate.Value;
             pnlNoEvents.Visible = (SelectedEvents.Count() == 0);
             pnlEvents.Visible = grdConfirmedAttendees.Visible = (lnkEmail.Visible = (HyperLink1.Visible = SelectedEvents.Count() > 0));
             ddlEvents.Items.Clear();
@@ -83,7 +85,8 @@ namespace EventPlannerModule
         {
             get
             {
-                return EventBooking.GetAllEventBookingsGroupedByDate(this.ModuleId, calStartDate.SelectedDate.Value, calEndDate.SelectedDate.Value.AddDays(1));
+                // the dates the list of events was found for, not the date pickers' current ones
+                return EventBooking.GetAllEventBookingsGroupedByDate(this.ModuleId, (DateTime)ViewState["startDate"], ((DateTime)ViewState["endDate"]).AddDays(1));
             }
         }
 

@@ -20,6 +20,10 @@ namespace EventPlannerModule
     public partial class AdminViewBookings : EventControlBase
     {        
         protected string InitialSearchName { get; set; }
+
+        private NavigationWrapper Navigation => new NavigationWrapper(Request.QueryString);
+
+        private (DateTime? EventStartDate, DateTime? EventEndDate) State => (calStartDate.SelectedDate, calEndDate.SelectedDate);
        
         protected void Page_Load(object sender, EventArgs e)
         {
@@ -242,7 +246,7 @@ namespace EventPlannerModule
                         searchedResults = GetSelectedBookings(int.Parse(ddlEvent.SelectedItem.Value));
                     else
                         searchedResults = GetSelectedBookings(null);
-                    OutputBookingsToCsv(searchedResults);
+                    OutputBookingsToCsv(searchedResults, false, ExportUsersToCSV.All_Users);
                     break;
                 case "preview":
                     pnlViewBookings.Visible = false;
@@ -255,7 +259,7 @@ namespace EventPlannerModule
 
                     litCSVData.Text = GenerateHtmlTable(searchedResults.ToList());
 
-                    break;
+                    return;
             }
 
             var navigation = new NavigationWrapper();

@@ -187,6 +187,7 @@ namespace EventPlannerModule
                 adminDropDownMenu.PortalId = PortalId;
                 
                 adminDropDownMenu.AddControl(viewDetails);
+                adminDropDownMenu.AddControl(new LinkButton { CommandName = "promote", CommandArgument = currentBooking.BookingId.ToString(), Text = Localization.GetString("lnkPromote", LocalResourceFile), CausesValidation = false });
                 adminDropDownMenu.AddControl(deleteBooking);
 
 
@@ -210,9 +211,11 @@ namespace EventPlannerModule
                     };
                     Response.Redirect(navigation.GetNavigationUrl("Edit"));
                     break;
+                case "promote":
                 case "delete":
                     var booking = EventBooking.GetUserBooking(int.Parse(e.CommandArgument.ToString()));
                     booking.IsWaitList = false;
+                    booking.IsDeleted = e.CommandName == "delete";
                     booking.Save();
                     LoadPage(0);
                     break;

@@ -25,12 +25,12 @@ namespace EventPlannerModule
 
         protected void Page_Load(object sender, EventArgs e)
         {
-            ClientResourceManager.RegisterScript(Page, "https://ajax.googleapis.com/ajax/libs/jquery/3.7.1/jquery.min.js");
-            ClientResourceManager.RegisterScript(Page, "https://ajax.googleapis.com/ajax/libs/jqueryui/1.13.3/jquery-ui.min.js");
+            DotNetNuke.Framework.JavaScriptLibraries.JavaScript.RequestRegistration(DotNetNuke.Framework.JavaScriptLibraries.CommonJs.jQuery);
+            DotNetNuke.Framework.JavaScriptLibraries.JavaScript.RequestRegistration(DotNetNuke.Framework.JavaScriptLibraries.CommonJs.jQueryUI);
 
             EventPlannerModule.BLL.CSSTools.AddCss(Page, this.PortalId, false);
 
-            if (!IsPostBack)
+            // the content is built on every load, postbacks of other modules on the page included
             {
                 pnlErrorMessage.Controls.Clear();
                 if (EventWidget == null)

@@ -48,8 +48,8 @@ namespace EventPlannerModule
             if (Valid())
             {
 
-                var salesAmountGraphData = EventBooking.GetEventBookingAmountGraphData(ModuleId, startDate.AddDays(1), endDate.AddDays(-1));
-                var salesCountGraphData = EventBooking.GetEventBookingCountsGraphData(ModuleId, startDate.AddDays(1), endDate.AddDays(-1));
+                var salesAmountGraphData = EventBooking.GetEventBookingAmountGraphData(ModuleId, endDate, startDate.AddDays(1));
+                var salesCountGraphData = EventBooking.GetEventBookingCountsGraphData(ModuleId, endDate, startDate.AddDays(1));
               
                 var graphDataAmounts = new Dictionary<string, decimal>();
                 var graphDataCounts = new Dictionary<string, decimal>();

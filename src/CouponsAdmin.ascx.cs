@@ -36,9 +36,9 @@ namespace EventPlannerModule
                 {
                     ddlEvents.Items.Add(new ListItem { Value = evnt.EventId.ToString(), Text = string.Format(Localization.GetString("lblEventNameAndId", this.LocalResourceFile), evnt.EventName, evnt.EventId) });
                 }
+                this.LoadPage();
                 this.calExpiryDate.SelectedDate = DateTime.Now.AddDays(7).Date;
                 this.calStartDate.SelectedDate = DateTime.Now.Date;
-                this.LoadPage();
             }
         }
         void LoadPage()

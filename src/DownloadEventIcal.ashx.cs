@@ -23,8 +23,7 @@ namespace EventPlannerModule
 
 
                 string result = booking.CreateIcalFileString();
-                ASCIIEncoding encoding = new ASCIIEncoding();
-                byte[] outstream = encoding.GetBytes(result);
+                byte[] outstream = context.Response.ContentEncoding.GetBytes(result);
                 context.Response.AddHeader("Content-Length", outstream.Length.ToString());
                 context.Response.Write(result);
                 context.Response.Flush();

@@ -48,6 +48,7 @@ namespace EventPlannerModule
         protected HtmlGenericControl pnlBookings;
         protected HyperLink hypViewAllBookings;
         protected HyperLink hypViewWaitList;
+        protected HyperLink hypAdminViewBookings;
         protected HyperLink hypExportAttendees;
         protected HyperLink hypQuickAdd;
         protected HyperLink hypBulkUserRegistration;
@@ -66,6 +67,8 @@ namespace EventPlannerModule
 
         protected void Page_Load(object sender, EventArgs e)
         {
+            //the module's settings must be saved first: the view says so
+            if (EventPlannerSettings == null) { Response.Redirect(DotNetNuke.Common.Globals.NavigateURL(TabId)); return; }
             JsLoader.AddJavascriptFile(Page, "jquery.dmenu.js");
 
             if (!IsPostBack)
@@ -92,7 +95,6 @@ namespace EventPlannerModule
                 switch (wrapper.PageId.ToLower())
                 {
                     case "adminlistattractions":
-                    case "adminaddattraction":
                     case "adminlistlocations":
                     case "listcategoryadmin":
                     case "addcategoryadmin":
@@ -122,6 +124,7 @@ namespace EventPlannerModule
                     case "sendnotifications":
                     case "relatedeventsadmin":
                     case "digitaldownloadsadmin":
+                    case "adminaddattraction":
                         allowed = HasManageEventsRole() || HasAddEventsOnlyRole();
                         break;
                     case "adminlistevents":
@@ -158,6 +161,7 @@ namespace EventPlannerModule
                     case "adminusercertificates":
                     case "adminquickadd":
                     case "adminviewwaitlistbookings":
+                    case "adminviewbookings":
                     case "bookingstatsadmin":
                         allowed = HasManageBookingsRole();
                         break;
@@ -285,6 +289,9 @@ namespace EventPlannerModule
                 {
                     //don't hide the add new event which is within here
                     liCsvImport.Visible = liCustomAttributes.Visible = liCustomEntities.Visible = liGlobalSignUpQuestions.Visible = liSignUpQuestionsTemplate.Visible = false;
+                    //they add attractions of their own, which are moderated as their events are
+                    pnlAttractions.Visible = true;
+                    lnkListAttractions.Visible = false;
                 }
             }
 
@@ -298,6 +305,7 @@ namespace EventPlannerModule
             hypQuickAdd.NavigateUrl = CreateHyperLink("AdminQuickAdd");
             hypViewAllBookings.NavigateUrl = CreateHyperLink("ViewBookings");
             hypViewWaitList.NavigateUrl = CreateHyperLink("AdminViewWaitListBookings");
+            hypAdminViewBookings.NavigateUrl = CreateHyperLink("AdminViewBookings");
             hypCouponAdmin.NavigateUrl = CreateHyperLink("CouponsAdmin");
             hypLicense.NavigateUrl = CreateHyperLink("LicenseAdmin");
             hypPayment.NavigateUrl = CreateHyperLink("PaymentAdmin");

@@ -98,13 +98,12 @@ namespace EventPlannerModule
                             Length = hpf.ContentLength,
                             Type = hpf.ContentType,
                         });
-
-                        var final = new { files = results.ToArray() };
-                        var result = js.Serialize(final);
-                        context.Response.Write(result.ToString());
                     }
                    
                 }
+
+                // one answer for all the files of the request
+                context.Response.Write(js.Serialize(new { files = results.ToArray() }));
             }
         }
 

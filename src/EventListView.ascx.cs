@@ -147,7 +147,7 @@ namespace EventPlannerModule
                     calEndDate.SelectedDate = new DateTime(nav.EndYear, nav.EndMonth, nav.EndDay);
                 }
 
-                LoadPage(grdEvents.CurrentPageIndex, nav.SearchValue);
+                LoadPage(grdEvents.CurrentPageIndex, txtSearch.Text);
             }
         }
 

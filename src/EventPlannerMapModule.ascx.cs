@@ -29,7 +29,7 @@ namespace EventPlannerModule
             else
                 pnlMapDetails.Attributes.Add("class", "epmNoBootstrap");
    
-            if (!IsPostBack)
+            // the values the markup reads are set on every load, postbacks of other modules on the page included
             {
                 pnlErrorMessage.Controls.Clear();
                 if (EventMap == null)

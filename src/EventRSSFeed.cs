@@ -117,7 +117,7 @@ namespace EventPlannerModule
                                     if (!viewEventDetailsUrl.StartsWith(HttpContext.Current.Request.Url.Scheme))
                                     {
                                         viewEventDetailsUrl = HttpContext.Current.Request.Url.Scheme + "://" +
-                                                              HttpContext.Current.Request.Url.DnsSafeHost +
+                                                              HttpContext.Current.Request.Url.Authority +
                                                               viewEventDetailsUrl;
                                     }
 
@@ -148,7 +148,7 @@ namespace EventPlannerModule
 
                                         if (!imageUrl.StartsWith(HttpContext.Current.Request.Url.Scheme))
                                         {
-                                            imageUrl = HttpContext.Current.Request.Url.Scheme + "://" + HttpContext.Current.Request.Url.DnsSafeHost + imageUrl; 
+                                            imageUrl = HttpContext.Current.Request.Url.Scheme + "://" + HttpContext.Current.Request.Url.Authority + imageUrl; 
                                         }
 
                                         writer.WriteCData(HttpUtility.HtmlDecode(imageUrl));
@@ -187,7 +187,7 @@ namespace EventPlannerModule
                                             if (!categoryUrl.StartsWith(HttpContext.Current.Request.Url.Scheme))
                                             {
                                                 categoryUrl = HttpContext.Current.Request.Url.Scheme + "://" +
-                                                              HttpContext.Current.Request.Url.DnsSafeHost +
+                                                              HttpContext.Current.Request.Url.Authority +
                                                               categoryUrl;
                                             }
 
@@ -238,7 +238,7 @@ namespace EventPlannerModule
                                                 if (!locationUrl.StartsWith(HttpContext.Current.Request.Url.Scheme))
                                                 {
                                                     locationUrl = HttpContext.Current.Request.Url.Scheme + "://" +
-                                                                  HttpContext.Current.Request.Url.DnsSafeHost +
+                                                                  HttpContext.Current.Request.Url.Authority +
                                                                   locationUrl;
                                                 }
 

@@ -24,9 +24,9 @@ namespace EventPlannerModule
                     SendToEventListPage();
                     return;
                 }
-            }
 
-            LoadPage();
+                LoadPage();
+            }
         }
         #endregion
 

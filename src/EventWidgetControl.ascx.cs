@@ -209,13 +209,13 @@ namespace EventPlannerModule
                     {
                         return EventWidget.LocationId.ToString();
                     }
-                    return "-1;";
+                    return "-1";
                 case "CATEGORYID":
                     if (EventWidget.CategoryIds.Count() > 0)
                     {
                         return EventWidget.CategoryIds.First().ToString();
                     }
-                    return "-1;";
+                    return "-1";
                 case "EVENTDETAILS":
                     var sb = new StringBuilder();
 

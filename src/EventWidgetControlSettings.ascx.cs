@@ -312,9 +312,12 @@ namespace EventPlannerModule
 
             if (widgetSettings.EventsToDisplay == EventsToDisplay.Single_Event && ddlEvents.SelectedItem != null)
             {
-                var eventBeingHosted = BLL.EventController.GetAllEventsOrderedWithRecurringEvents(widgetSettings.ModuleIdOfEventsCalendar.Value, this.PortalId, widgetSettings.EventPlannerSettings.HideEventWhenFullyBooked).Where(x => x.EventStartDate >= DateTime.Now.AddDays(-1)).OrderBy(x => x.EventStartDate).ToList()[ddlEvents.SelectedIndex];
-                widgetSettings.EventId = eventBeingHosted.EventId;
-                widgetSettings.EventStartDate = eventBeingHosted.EventStartDate;
+                var eventBeingHosted = BLL.EventController.GetAllEventsOrderedWithRecurringEvents(widgetSettings.ModuleIdOfEventsCalendar.Value, this.PortalId, widgetSettings.EventPlannerSettings.HideEventWhenFullyBooked).Where(x => x.EventStartDate >= DateTime.Now.AddDays(-1)).FirstOrDefault(x => x.EventNameAndDateFormatted == ddlEvents.SelectedItem.Text);
+                if (eventBeingHosted != null)
+                {
+                    widgetSettings.EventId = eventBeingHosted.EventId;
+                    widgetSettings.EventStartDate = eventBeingHosted.EventStartDate;
+                }
             }
 
             widgetSettings.MaxNumberOfEventsToDisplay = int.Parse(txtMaxNumberToShow.Text);

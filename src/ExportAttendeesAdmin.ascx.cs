@@ -37,6 +37,8 @@ namespace EventPlannerModule
 
         private void LoadPage()
         {
+            ViewState["startDate"] = calStartDate.SelectedDate.Value;
+            ViewState["endDate"] = calEndDate.SelectedDate.Value;
             pnlNoEvents.Visible = this.SelectedEvents.Count() == 0;
             pnlEvents.Visible = pnlExport.Visible = this.SelectedEvents.Count() > 0;
 
@@ -53,7 +55,8 @@ namespace EventPlannerModule
         {
             get
             {
-                return EventBooking.GetAllEventBookingsGroupedByDate(this.ModuleId, this.calStartDate.SelectedDate.Value, this.calEndDate.SelectedDate.Value.AddDays(1));
+                // the dates the list of events was found for, not the date pickers' current ones
+                return EventBooking.GetAllEventBookingsGroupedByDate(this.ModuleId, (DateTime)ViewState["startDate"], ((DateTime)ViewState["endDate"]).AddDays(1));
             }
         }
 

@@ -136,7 +136,7 @@ namespace EventPlannerModule
 
                                 #endregion
 
-                                var path = Path.Combine(portalSettings.HomeDirectoryMapPath, "SelmeZaEventsImages") + "\\" + fileNameOnly;
+                                var path = Path.Combine(pathToFiles, fileNameOnly);
                                 bitmap.Save(path, imported.RawFormat);
             
                                 string fullPath = string.Format("{0}{1}{2}",
@@ -175,10 +175,9 @@ namespace EventPlannerModule
                                     var evt = EventController.GetEventByEventId(eventId, false);
 
                                     evt.IsActive = false;
+                                    evt.RequiresModeration = true;
 
                                     EventController.InsertUpdateEvent(evt);
-
-                                    evt.RequiresModeration = true;
 
                                     // send email to admin to approve ("event added by a user")
                                     var moderate = new EventPlannerModule.BLL.SendEmails.EventModeration();
@@ -191,16 +190,13 @@ namespace EventPlannerModule
                                     Length = hpf.ContentLength,
                                     Type = hpf.ContentType
                                 });
-
-                                var result = new { files = results.ToArray() };
-
-                                var jsonObj = serializer.Serialize(result);
-
-                                context.Response.Write(jsonObj.ToString());
                             }
                         }
                     }
                 }
+
+                // one answer for all the files of the request
+                context.Response.Write(serializer.Serialize(new { files = results.ToArray() }));
             }
         }
 

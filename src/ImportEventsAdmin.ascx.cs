@@ -32,28 +32,28 @@ namespace EventPlannerModule
             {
                 // add data
 
-                sb.AppendFormat("\"{0}\",", evt.EventSku);
-                sb.AppendFormat("\"{0}\",", evt.EventName);
-                sb.AppendFormat("\"{0}\",", evt.EventSummary);
-                sb.AppendFormat("\"{0}\",", evt.EventDescription);
+                sb.AppendFormat("{0},", CsvText(evt.EventSku));
+                sb.AppendFormat("{0},", CsvText(evt.EventName));
+                sb.AppendFormat("{0},", CsvText(evt.EventSummary));
+                sb.AppendFormat("{0},", CsvText(evt.EventDescription));
                 sb.AppendFormat("{0},", evt.IsActive);
                 sb.AppendFormat("{0},", evt.EventColor);
                 sb.AppendFormat("{0},", evt.NumberSpacesAvailable.HasValue ? evt.NumberSpacesAvailable.Value.ToString() : "");
                 sb.AppendFormat("{0},", evt.MaxNumberOfBookingPerPerson.HasValue ? evt.MaxNumberOfBookingPerPerson.Value.ToString() : "");
                 sb.AppendFormat("{0},", evt.AllDayEvent );
-                sb.AppendFormat("\"{0}\",", evt.EventStartDate);
-                sb.AppendFormat("\"{0}\",", evt.EventEndDate);
-                sb.AppendFormat("\"{0}\",", evt.PageTitle);
-                sb.AppendFormat("\"{0}\",", evt.SeoKeywords);
-                sb.AppendFormat("\"{0}\",", evt.SeoDescription);
-                sb.AppendFormat("\"{0}\",", evt.EventContactPhoneNumber);
-                sb.AppendFormat("\"{0}\",", evt.EventContactEmail);
-                sb.AppendFormat("\"{0}\",", evt.Duration);
+                sb.AppendFormat("{0},", CsvText(evt.EventStartDate));
+                sb.AppendFormat("{0},", CsvText(evt.EventEndDate));
+                sb.AppendFormat("{0},", CsvText(evt.PageTitle));
+                sb.AppendFormat("{0},", CsvText(evt.SeoKeywords));
+                sb.AppendFormat("{0},", CsvText(evt.SeoDescription));
+                sb.AppendFormat("{0},", CsvText(evt.EventContactPhoneNumber));
+                sb.AppendFormat("{0},", CsvText(evt.EventContactEmail));
+                sb.AppendFormat("{0},", CsvText(evt.Duration));
                 sb.AppendFormat("{0},", evt.AllowWaitList);
-                sb.AppendFormat("\"{0}\",", evt.BookingConfirmationMessage);
+                sb.AppendFormat("{0},", CsvText(evt.BookingConfirmationMessage));
                 sb.AppendFormat("{0},", evt.MinimumNumberOfSpacesPerBooking);
                 sb.AppendFormat("{0},", evt.AllowReviews);
-                sb.AppendFormat("\"{0}\",", evt.Attractions.Count() == 0 ? "" : evt.Attractions.First().AttractionName);
+                sb.AppendFormat("{0},", CsvText(evt.Attractions.Count() == 0 ? "" : evt.Attractions.First().AttractionName));
                 
                 // add category as 'level1;level2;level3'
                 var categorystr = new StringBuilder();
@@ -63,7 +63,7 @@ namespace EventPlannerModule
                 }
                 if (categorystr.Length > 0)
                     categorystr = categorystr.Remove(categorystr.Length - 1, 1);
-                sb.AppendFormat("\"{0}\",", categorystr);
+                sb.AppendFormat("{0},", CsvText(categorystr));
 
                 var locationstr = new StringBuilder();
                 foreach (var loc in evt.EventLocations)
@@ -72,9 +72,9 @@ namespace EventPlannerModule
                 }
                 if (locationstr.Length > 0)
                     locationstr = locationstr.Remove(locationstr.Length - 1, 1);
-                sb.AppendFormat("\"{0}\",", locationstr);
+                sb.AppendFormat("{0},", CsvText(locationstr));
 
-                sb.AppendFormat("\"{0}\",", !evt.IsFixedRate ? -1 : evt.FixedRateCost);
+                sb.AppendFormat("{0},", CsvText(!evt.IsFixedRate ? -1 : evt.FixedRateCost));
 
                 var priceTierstr = new StringBuilder();
                 foreach (var pt in evt.PriceTiers)
@@ -83,9 +83,9 @@ namespace EventPlannerModule
                 }
                 if (priceTierstr.Length > 0)
                     priceTierstr = priceTierstr.Remove(priceTierstr.Length - 1, 1);
-                sb.AppendFormat("\"{0}\",", priceTierstr.ToString());
+                sb.AppendFormat("{0},", CsvText(priceTierstr.ToString()));
 
-                sb.AppendFormat("{0},", evt.QtyDiscount);
+                sb.AppendFormat("{0}", evt.QtyDiscount);
                 sb.Append("\r\n");
             }
 
@@ -96,6 +96,14 @@ namespace EventPlannerModule
             Response.Write(sb.ToString());
             Response.Flush();
             Response.Close();
+        }
+
+        /// <summary>
+        /// A text cell in quotes, its own quotes doubled
+        /// </summary>
+        private static string CsvText(object value)
+        {
+            return "\"" + Convert.ToString(value).Replace("\"", "\"\"") + "\"";
         }
 
         protected void lnkUpload_Command(object sender, System.Web.UI.WebControls.CommandEventArgs e)

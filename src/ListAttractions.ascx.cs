@@ -113,7 +113,7 @@ namespace EventPlannerModule
                         ToList<Attraction>();
             }
 
-            attractionList = attractionList.Where(x => x.IsArchived == false).ToList<Attraction>();
+            attractionList = attractionList.Where(x => x.IsArchived == false && !x.RequiresModeration).ToList<Attraction>();
 
             IList<String> filterList = FilterCategoryList;
             if (filterList.Count > 0)

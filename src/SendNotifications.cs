@@ -136,7 +136,7 @@ namespace EventPlannerModule
                 {
                     // read the template and then replace the html tags for subject, message
                     string content = File.ReadAllText(HttpContext.Current.Server.MapPath(Event.OverridenBookingDetailsTemplate));
-                    message = content.Replace("[DEFAULTCONTENT]", txtMessage.RichText.Text).Replace("[BOOKINGCONFIRMTEXT]", txtSubject.Text).Replace("[EVENTNAME]", "");
+                    message = content.Replace("[DEFAULTCONTENT]", message).Replace("[BOOKINGCONFIRMTEXT]", txtSubject.Text).Replace("[EVENTNAME]", "");
                 }
                 catch
                 {

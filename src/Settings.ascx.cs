@@ -144,7 +144,7 @@ namespace EventPlannerModule {
                         chkHideEventWhenFullyBooked.Checked = eventSettings.HideEventWhenFullyBooked;
                         chkEnsureRegistrationEmailsUnique.Checked = eventSettings.EnsureRegistrationEmailAddressUnique;
                         chkForceSslAtCheckout.Checked = eventSettings.ForceSSlAtCheckout;
-                        ddlDefaultCountry.Items.FindByText(eventSettings.DefaultCountry).Selected = true;
+                        SelectDropDown(ddlDefaultCountry, eventSettings.DefaultCountry);
                         txtLargeWidth.Text = eventSettings.LargeImageWidth.ToString();
                         txtMediumWidth.Text = eventSettings.MediumImageWidth.ToString();
                         txtThumbnailWidth.Text = eventSettings.ThumbnailImageWidth.ToString();
@@ -212,10 +212,10 @@ namespace EventPlannerModule {
                         chkMakeLocationsRequired.Checked = eventSettings.MakeLocationsRequired;
                         txtBurstSmsApiKey.Text = eventSettings.BurstSmsApiKey;
                         txtBurstSmsSecretKey.Text = eventSettings.BurstSmsSecretKey;
-                        if (eventSettings.IsDefaultCountryInUSA) ddlDefaultRegion.Items.FindByText(eventSettings.DefaultRegion).Selected = true;
+                        if (eventSettings.IsDefaultCountryInUSA) SelectDropDown(ddlDefaultRegion, eventSettings.DefaultRegion);
                         else txtDefaultRegion.Text = eventSettings.DefaultRegion;
-                        ddlStoreCountry.Items.FindByText(eventSettings.StoreCountry).Selected = true;
-                        if (eventSettings.IsStoreLocatedInUs) ddlStoreRegion.Items.FindByText(eventSettings.StoreRegion).Selected = true;
+                        SelectDropDown(ddlStoreCountry, eventSettings.StoreCountry);
+                        if (eventSettings.IsStoreLocatedInUs) SelectDropDown(ddlStoreRegion, eventSettings.StoreRegion);
                         else txtStoreRegion.Text = eventSettings.StoreRegion;
                         var item = ddlDefaultPageView.Items.FindByText(eventSettings.DefaultView.ToString());
                         if (item != null) item.Selected = true;
@@ -296,26 +296,26 @@ namespace EventPlannerModule {
                         txtDefaultEventColor.Text = "#6490e6";
                         txtDefaultEventFontColor.Text = "#ffffff";
                         txtHoursBefore.Text = txtOverDuePaymentsLength.Text = "24";
-                        ddlBookingConfirmAdditionalAttendeeEmail.Items.FindByText("BookingConfirmAdditionalAttendee.htm").Selected = true;
-                        ddlBookingAwaitingPaymentAdditionalAttendeeEmail.Items.FindByText("AwaitingPaymentAdditionalAttendee.htm").Selected = true;
-                        ddlUserGiftCertificateEmailTemplate.Items.FindByText("UserCertificate.htm").Selected = true;
-                        ddlUserNotificationEmailTemplate.Items.FindByText("UserNotification.htm").Selected = true;
-                        ddlEventAboutToStartEmailTemplate.Items.FindByText("EventAboutToStart.htm").Selected = true;
-                        ddlBookingStatusChanged.Items.FindByText("BookingStatusChanged.htm").Selected = true;
-                        ddlBookingAwaitingPaymentEmail.Items.FindByText("AwaitingPayment.htm").Selected = true;
-                        ddlBookingConfirmEmail.Items.FindByText("BookingConfirm.htm").Selected = true;
-                        ddlMyWishListTemplate.Items.FindByText("MyWishList.htm").Selected = true;
-                        ddlAttractionDetailsTemplate.Items.FindByText("AttractionsDetailsPage.htm").Selected = true;
-                        ddlAttractionListView.Items.FindByText("AttractionsListView.htm").Selected = true;
-                        ddlEventDetailsHover.Items.FindByText("ViewEventSummary.htm").Selected = true;
-                        ddlEventDetailsModalPopup.Items.FindByText("ViewEventDetails.htm").Selected = true;
-                        ddlEventDetailsTemplate.Items.FindByText("EventDetailsPage.htm").Selected = true;
-                        ddlTemplateListView.Items.FindByText("EventListView.htm").Selected = true;
-                        ddlBookingConfirmationAwaitingPaymentSms.Items.FindByText("AwaitingPaymentSMS.htm").Selected = true;
-                        ddlBookingConfirmationSms.Items.FindByText("BookingConfirmSMS.htm").Selected = true;
-                        ddlOverDuePaymentEmail.Items.FindByText("OverDuePayment.htm").Selected = true;
-                        ddlOverDuePaymentSms.Items.FindByText("OverDuePaymentSMS.htm").Selected = true;
-                        ddlBookingFormHeaderTemplate.Items.FindByText("BookingFormHeader.cshtml").Selected = true;
+                        SelectDropDown(ddlBookingConfirmAdditionalAttendeeEmail, "BookingConfirmAdditionalAttendee.htm");
+                        SelectDropDown(ddlBookingAwaitingPaymentAdditionalAttendeeEmail, "AwaitingPaymentAdditionalAttendee.htm");
+                        SelectDropDown(ddlUserGiftCertificateEmailTemplate, "UserCertificate.htm");
+                        SelectDropDown(ddlUserNotificationEmailTemplate, "UserNotification.htm");
+                        SelectDropDown(ddlEventAboutToStartEmailTemplate, "EventAboutToStart.htm");
+                        SelectDropDown(ddlBookingStatusChanged, "BookingStatusChanged.htm");
+                        SelectDropDown(ddlBookingAwaitingPaymentEmail, "AwaitingPayment.htm");
+                        SelectDropDown(ddlBookingConfirmEmail, "BookingConfirm.htm");
+                        SelectDropDown(ddlMyWishListTemplate, "MyWishList.htm");
+                        SelectDropDown(ddlAttractionDetailsTemplate, "AttractionsDetailsPage.htm");
+                        SelectDropDown(ddlAttractionListView, "AttractionsListView.htm");
+                        SelectDropDown(ddlEventDetailsHover, "ViewEventSummary.htm");
+                        SelectDropDown(ddlEventDetailsModalPopup, "ViewEventDetails.htm");
+                        SelectDropDown(ddlEventDetailsTemplate, "EventDetailsPage.htm");
+                        SelectDropDown(ddlTemplateListView, "EventListView.htm");
+                        SelectDropDown(ddlBookingConfirmationAwaitingPaymentSms, "AwaitingPaymentSMS.htm");
+                        SelectDropDown(ddlBookingConfirmationSms, "BookingConfirmSMS.htm");
+                        SelectDropDown(ddlOverDuePaymentEmail, "OverDuePayment.htm");
+                        SelectDropDown(ddlOverDuePaymentSms, "OverDuePaymentSMS.htm");
+                        SelectDropDown(ddlBookingFormHeaderTemplate, "BookingFormHeader.cshtml");
                     }
                     LocalizeRegion();
                     LocalizeStoreRegion();
@@ -353,8 +353,8 @@ namespace EventPlannerModule {
 
 
                 if (ddlAddEventsOnly.SelectedIndex > 0 && ddlManageEventsRole.SelectedIndex > 0 && ddlAddEventsOnly.SelectedItem.Text == ddlManageEventsRole.SelectedItem.Text) {
-                    lblInvalidLicense.Visible = true;
-                    lblInvalidLicense.Text = "'Manage Events Role' and 'Add Events Only Role' cannot use the same DNN role";
+                    lblRoleError.Visible = true;
+                    lblRoleError.Text = "'Manage Events Role' and 'Add Events Only Role' cannot use the same DNN role";
                     return;
                 }
                 DefaultCalanderView calednarView = (DefaultCalanderView)Enum.Parse(typeof(DefaultCalanderView), ddlDefaultView.SelectedItem.Text);
@@ -499,6 +499,7 @@ namespace EventPlannerModule {
                 eventAboutToStartScheduler.EnableDisableScheduler(chkAutoReminderUsers.Checked, PortalId, TabModuleId, ModuleId);
                 var overDuePaymentReminder = new OverDueEventBookingPayments(null);
                 overDuePaymentReminder.EnableDisableScheduler(chkAutoRemindOverduePayments.Checked, PortalId, TabModuleId, ModuleId);
+                new EventsPlannerScheduler(null).EnableDisableScheduler(true, PortalId, TabModuleId, ModuleId);
 
                 if (eventSettings.IsDefaultCountryInUSA) eventSettings.DefaultRegion = ddlDefaultRegion.SelectedItem.Text;
                 else eventSettings.DefaultRegion = txtDefaultRegion.Text;
@@ -565,6 +566,7 @@ namespace EventPlannerModule {
                 else {
                     eventPlannerPortalSetting.SearchStemmerFilter = ddlLuceneStemmer.SelectedValue;
                 }
+                eventPlannerPortalSetting.Save();
                 if (needsReindexing) {
                     new LuceneSearchIndexer(PortalId, HttpContext.Current, null).ReindexAllEvents();
                     new EventPlannerModule.Lucene.AttractionSearch.LuceneSearchIndexer(PortalId, HttpContext.Current, null).ReindexAllAttractions();

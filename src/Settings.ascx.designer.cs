@@ -32,6 +32,7 @@ namespace EventPlannerModule {
         protected global::System.Web.UI.UserControl lblEnableResponsiveLayout;
         protected global::System.Web.UI.WebControls.CheckBox chkEnableResponsiveLayout;
         protected global::System.Web.UI.WebControls.Label lblInvalidLicense;
+        protected global::System.Web.UI.WebControls.Label lblRoleError;
         protected global::System.Web.UI.UserControl dshEventRegSettings;
         protected global::System.Web.UI.HtmlControls.HtmlTable tblCheckoutSettings;
         protected global::System.Web.UI.UserControl lblForceSsl;

@@ -761,7 +761,7 @@ namespace EventPlannerModule
                                         EventBooking.GetUserBooking(int.Parse(ViewState["bookingId"].ToString()));
                                 }
 
-                                if (rdOnlinePayment.Checked || EventPlannerSettings.AcceptHeartLandSecureSubmit)
+                                if (rdOnlinePayment.Checked || (EventPlannerSettings.AcceptHeartLandSecureSubmit && rdOfflinePayment.Checked))
                                 {
                                     if (EventPlannerSettings.AcceptAuthorizeNet)
                                         gateway = PaymentGateway.AuthorizeNet;

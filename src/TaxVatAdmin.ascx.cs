@@ -18,7 +18,7 @@ namespace EventPlannerModule
             if (!IsPostBack)
             {
                 ddlTaxTableState.Items.Clear();
-                ddlTaxTableState.DataSource = Utility.GetUsaStates();
+                ddlTaxTableState.DataSource = new ListController().GetListEntryInfoItems("Region", "Country.US");
                 ddlTaxTableState.DataBind();
 
                 LoadPage();
@@ -99,6 +99,7 @@ namespace EventPlannerModule
 
         private void SetIfVatOrTaxApplicable()
         {
+            if (ddlTaxOptions.Items.Count == 0) LoadTax();
             var countries = new ListController().GetListEntryInfoItems("Country");
             ListEntryInfo store_country = null;
 

@@ -80,13 +80,13 @@ namespace EventPlannerModule
                         hypRssFeed.NavigateUrl = rssFeed;
                     }
 
+                    hypCalenderView.Visible = hypListView.Visible = hypViewMyBookings.Visible = EventPlannerSettings.DisplayIconsOnSignUpPage;
                     //Countries in Middle East don't want users managing their own bookings. Administrators will manage this
                     if (!EventPlannerSettings.AllowAnonymousUserToRegisterForEvents)
                     {
                         //Must be logged in to see the view bookings control
-                        hypViewMyBookings.Visible = HttpContext.Current.User.Identity.IsAuthenticated;
+                        hypViewMyBookings.Visible &= HttpContext.Current.User.Identity.IsAuthenticated;
                     }
-                    hypCalenderView.Visible = hypListView.Visible = hypViewMyBookings.Visible = EventPlannerSettings.DisplayIconsOnSignUpPage;
                     hypMyWishlist.Visible = EventPlannerSettings.DisplayIconsOnSignUpPage && EventPlannerSettings.AllowUserWishlist;
 
                     //Wishlist Link                    

@@ -121,14 +121,6 @@ namespace EventPlannerModule.BLL
         }
 
         /// <summary>
-        /// Every event of the portal that the current user may see, each recurring event as its coming occurrences
-        /// </summary>
-        public static List<Event> GetAllEventsOrderedWithRecurringEvents(int portalId)
-        {
-            return OrderedWithRecurringEvents(GetEventsByPortal(portalId), portalId, false);
-        }
-
-        /// <summary>
         /// Every active event of the module that the current user may see, each recurring event as its coming
         /// occurrences, in order of start; fully booked ones left out when hideIfFullyBooked is set
         /// </summary>

@@ -1184,7 +1184,7 @@ namespace EventPlannerModule.Data
 
 		public void SendRequiresModerationEmail (EventSettings settings) {
 			string sub = Localization.GetString("lblNewAttractionToModerateEmailSubject", SharedResourceLocation);
-			string msg = string.Format (Localization.GetString("lblNewAttractionToModerateEmailContent", SharedResourceLocation), HttpUtility.HtmlEncode (AttractionName));
+			string msg = string.Format (Localization.GetString("lblNewAttractionToModerateEmailContent", SharedResourceLocation), HttpUtility.HtmlEncode (AttractionName), ProcessEmailToken ("APPROVALLINK", null));
 			foreach (string address in settings.AdminEmailAddresses (null)) {
 				Mail.SendMail (settings.AdminEmailAddress, address, "", sub, msg, "", "html", "", "", "", "");
 			}
@@ -1231,11 +1231,11 @@ namespace EventPlannerModule.Data
 			}
 			string imageUrl = ImageUrl;
 			if (string.IsNullOrEmpty(imageUrl) || tabModuleId == -1) {
-				imageUrl = String.Format("/brivolix/Portals/{0}/SelmeZaEventsImages/default_event_image.JPG", PortalId);
+				imageUrl = "~/DesktopModules/EventPlannerModule/Images/default_event_image.jpg";
 			}
 			string image = ImageUtil.ImageUrl(PortalId, imageUrl, width);
 			var eventImage = new EventImage();
-			eventImage.ValidateImageExists(ImageUrl, image, PortalId, tabModuleId);
+			eventImage.ValidateImageExists(imageUrl, image, PortalId, tabModuleId);
 			return Globals.ResolveUrl(ImageUtil.ImageUrl(PortalId, imageUrl, width));
 		}
 
@@ -1378,7 +1378,7 @@ namespace EventPlannerModule.Data
 				var nw = new NavigationWrapper {
 					TabId = TabId,
 					PageId = "ApproveAttraction",
-					EventId = ev.EventId,
+					EventId = ev == null ? Null.NullInteger : ev.EventId,
 					AttractionId = AttractionId,
 					Mid = Null.NullInteger,
 					EventEndDate = Null.NullDate,
@@ -1386,7 +1386,7 @@ namespace EventPlannerModule.Data
 				};
 				string link = nw.GetNavigationUrl ();
 				if (!link.StartsWith ("http://")) {
-					link = "http://" + HttpContext.Current.Request.Url.DnsSafeHost + link.Replace("~", "");
+					link = "http://" + HttpContext.Current.Request.Url.Authority + link.Replace("~", "");
 				}
 				return link;
 			case "EVENTNAME":

@@ -965,8 +965,8 @@ namespace EventPlannerModule.Model
                     return new List<RecurringEventIgnoreDate>();
                 }
 
-                this.ignoreDates = EventController.DeserializeObject<List<RecurringEventIgnoreDate>>(this.RecurringEventIgnoreObject);
-                return this.ignoreDates.OrderByDescending(x => x.IgnoreDate).ToList();
+                this.ignoreDates = EventController.DeserializeObject<List<RecurringEventIgnoreDate>>(this.RecurringEventIgnoreObject).OrderByDescending(x => x.IgnoreDate).ToList();
+                return this.ignoreDates;
             }
         }
 

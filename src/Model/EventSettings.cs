@@ -1,11 +1,15 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Globalization;
+using System.IO;
 using System.Linq;
+using System.Net.Configuration;
 using System.Net.Mail;
 using System.Web.Hosting;
 using System.Xml;
 using System.Xml.Serialization;
+using DotNetNuke.Common;
 using DotNetNuke.Entities.Portals;
 using DotNetNuke.Entities.Users;
 using EventPlannerModule.BLL.Tax;
@@ -14,7 +18,15 @@ using EventPlannerModule.Providers.Checkout.HeartLandSecureSubmit;
 using EventPlannerModule.Providers.Checkout.PaperlessTransactions;
 using EventPlannerModule.Providers.Checkout.PaymentExpressPxPay;
 using EventPlannerModule.Providers.Checkout.PayPalCheckout;
+using EventPlannerModule.Providers.Checkout.AuthorizeNet;
+using EventPlannerModule.Providers.Checkout.PayPalPayFlow;
+using EventPlannerModule.Providers.Checkout.PineApplePaymentsTransax;
+using EventPlannerModule.Providers.Checkout.Stripe;
+using EventPlannerModule.Providers.Checkout.Vanco;
 using EventPlannerModule.Providers.Checkout.VirtualMerchant;
+using EventPlannerModule.Providers.Checkout.PayPalStandard;
+using EventPlannerModule.Providers.Checkout.SagePayForm;
+using EventPlannerModule.Providers.Checkout.DirectOneHostedPayment;
 
 namespace EventPlannerModule.Model
 {
@@ -238,6 +250,14 @@ namespace EventPlannerModule.Model
         public PaperlessTransactionsSettings PaperlessTransactionsSettings { get; set; }
         public PaymentExpressPxPaySettings PaymentExpressPxPaySettings { get; set; }
         public VirtualMerchantPaymentSettings VirtualMerchantSettings { get; set; }
+        public PayPalPayFlowSettings PayPalPayFlowSettings { get; set; }
+        public VancoSettings VancoSettings { get; set; }
+        public StripePaymentSettings StripePaymentSettings { get; set; }
+        public PineApplePaymentsTransaxSettings PineApplePaymentsTransaxSettings { get; set; }
+        public AuthorizeNetGatewaySettings AuthorizeNetGatewaySettings { get; set; }
+        public PayPalStandardSettings PayPalStandardSettings { get; set; }
+        public SagePayFormSettings SagePayFormSettings { get; set; }
+        public DirectOneSettings DirectOneSettings { get; set; }
 
         #endregion
 
@@ -376,11 +396,20 @@ namespace EventPlannerModule.Model
         }
 
         /// <summary>
-        /// The SMTP client for the module's own emails, configured by the site's mail settings
+        /// The SMTP client for the module's own emails, configured by the site's mail settings; Mono's client reads only
+        /// their network part, so a pickup folder (app-relative with ~) is applied here
         /// </summary>
         public static SmtpClient GetPortalSMTPServer()
         {
-            return new SmtpClient();
+            var client = new SmtpClient();
+            var smtp = ConfigurationManager.GetSection("system.net/mailSettings/smtp") as SmtpSection;
+            if (smtp != null && smtp.DeliveryMethod == SmtpDeliveryMethod.SpecifiedPickupDirectory)
+            {
+                var folder = smtp.SpecifiedPickupDirectory.PickupDirectoryLocation;
+                client.DeliveryMethod = SmtpDeliveryMethod.SpecifiedPickupDirectory;
+                client.PickupDirectoryLocation = folder.StartsWith("~") ? Path.Combine(Globals.ApplicationMapPath, folder.TrimStart('~', '/')) : folder;
+            }
+            return client;
         }
 
         /// <summary>

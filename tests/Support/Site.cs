@@ -52,6 +52,13 @@ namespace EventPlannerModule.Tests.Support
     {
         private readonly HttpClient client;
 
+        static Browser()
+        {
+            // Mono's System.Web reads its configuration once, on first use (HtmlDecode below): the in-process tests'
+            // application folder must be set by then, or no configuration section is found afterwards
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(InProcess).TypeHandle);
+        }
+
         public Browser()
         {
             client = new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer(), AllowAutoRedirect = true })
@@ -91,11 +98,17 @@ namespace EventPlannerModule.Tests.Support
         /// </summary>
         public string PostBack(string trigger, IDictionary<string, string> changes = null)
         {
+            return PostBack(trigger, changes, null, null, null);
+        }
+
+        /// <summary>Posts the form back as a multipart form, with a file chosen in the file input <paramref name="fileInput"/>.</summary>
+        public string PostBack(string trigger, IDictionary<string, string> changes, string fileInput, string fileName, byte[] content)
+        {
             var fields = FormFields(Html);
             if (changes != null)
                 foreach (var change in changes)
                 {
-                    string name = FieldName(fields, change.Key);
+                    string name = FieldName(fields, change.Key, Html);
                     if (change.Value == null) fields.Remove(name);
                     else fields[name] = change.Value;
                 }
@@ -109,7 +122,12 @@ namespace EventPlannerModule.Tests.Support
                 fields[FieldName(fields, trigger, Html)] = ButtonValue(Html, trigger);
             }
             string action = Regex.Match(Html, "<form[^>]*action=\"([^\"]*)\"", RegexOptions.IgnoreCase).Groups[1].Value;
-            return Post(new Uri(Address, HttpUtility.HtmlDecode(action)).PathAndQuery, fields);
+            string url = new Uri(Address, HttpUtility.HtmlDecode(action)).PathAndQuery;
+            if (fileInput == null) return Post(url, fields);
+            var form = new MultipartFormDataContent();
+            foreach (var field in fields) form.Add(new StringContent(field.Value), field.Key);
+            form.Add(new ByteArrayContent(content), FieldName(fields, fileInput, Html), fileName);
+            return Send(new HttpRequestMessage(HttpMethod.Post, url) { Content = form });
         }
 
         /// <summary>The full name of a form field given the end of it (the control's ID), e.g. "txtEventName".</summary>

@@ -210,7 +210,7 @@ namespace EventPlannerModule.BLL.Import
         #region Parsers
 
         /// <summary>
-        /// Reads semicolon-separated tiers, each written name|cost|sort order, with an optional
+        /// Reads semicolon-separated tiers, each written name|cost[|sort order], with an optional
         /// quantity and additional-attendee cost as fourth and fifth fields. For example,
         /// Adult|10.50|1;Group|8|2|4|6 gives Adult at 10.50 with sort 1 and quantity 1, and Group
         /// at 8 with sort 2, quantity 4 and additional cost 6. Numbers are read with decimal.Parse
@@ -232,7 +232,7 @@ namespace EventPlannerModule.BLL.Import
                 {
                     TierName = tmp[0],
                     CostPerPlace = decimal.Parse(tmp[1]),
-                    SortOrder = int.Parse(tmp[2]),
+                    SortOrder = tmp.Length > 2 ? int.Parse(tmp[2]) : 0,
                     DnnRoleId = null,
                     AdditionalAttendeeCostPerPlace = null,
                     QtyRequired = 1
@@ -253,6 +253,7 @@ namespace EventPlannerModule.BLL.Import
         }
 
         /// <summary>
+        /// An empty name gives -1, no attraction.
         /// Matches the trimmed name against the existing attractions, ignoring case. When none
         /// matches, a new attraction with the trimmed name is saved and added to the list, and its
         /// AttractionId is returned. SingleOrDefault throws InvalidOperationException if two
@@ -261,6 +262,8 @@ namespace EventPlannerModule.BLL.Import
         public virtual int ParseAttraction(string attractionName, ref IList<Data.Attraction> allAttractions)
         {
             string aName = attractionName.Trim().ToLower();
+            if (aName.Length == 0)
+                return -1;
             Data.Attraction attraction = allAttractions.SingleOrDefault(x => x.AttractionName.ToLower() == aName);
             if (attraction == null)
             {

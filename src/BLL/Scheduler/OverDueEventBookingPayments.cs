@@ -47,6 +47,9 @@ namespace EventPlannerModule.BLL.Scheduler
                     return;
                 }
 
+				// make the portal settings for this module instance available: the email and SMS templates need them
+				SchedulerHttpContext.SetHttpContextWithSimulatedRequest();
+
                 EventReminderEmail.SendOverDuePaymentsEmails(settings, moduleId, portalId);
 
 				ScheduleHistoryItem.Succeeded = true; //REQUIRED

@@ -1,6 +1,6 @@
 /*
- * Adds one sitemap entry for each active, undeleted event in a portal, all pointing at the first
- * page that hosts the event planner's view control. When no such page exists, the sitemap gets no
+ * Adds one sitemap entry for each active, undeleted event of the first event planner in a portal, all pointing at the
+ * page that hosts its view control. When no such page exists, the sitemap gets no
  * event entries at all.
  */
 using DotNetNuke.Services.Sitemap;
@@ -21,10 +21,10 @@ namespace EventPlannerModule.BLL.SiteMap
 	{
 		/// <summary>
 		/// Walks the portal's pages in the order TabController returns them and skips deleted pages
-		/// and super tabs. It returns the first page holding an undeleted module whose control
-		/// source matches the view control path, ignoring case.
+		/// and super tabs. It returns the first undeleted module on them whose control source
+		/// matches the view control path, ignoring case.
 		/// </summary>
-		private int? TabIdOfEventPlanner(int portalId)
+		private ModuleInfo EventPlannerModuleOf(int portalId)
 		{
 			DotNetNuke.Entities.Modules.ModuleController moduleController = new ModuleController();
 			IList<TabInfo> tabs = TabController.GetPortalTabs(portalId,Null.NullInteger,true,true);
@@ -35,7 +35,7 @@ namespace EventPlannerModule.BLL.SiteMap
 				var dicts = moduleController.GetTabModules(tabInfo.TabID);
 				foreach(KeyValuePair<int,ModuleInfo> module in dicts){
 					if(!module.Value.IsDeleted && module.Value.ModuleControl.ControlSrc.Equals("DesktopModules/EventPlannerModule/ViewEventPlannerModule.ascx",StringComparison.CurrentCultureIgnoreCase)  && !module.Value.IsDeleted){
-						return tabInfo.TabID;
+						return module.Value;
 					}
 				}
 			}
@@ -44,19 +44,19 @@ namespace EventPlannerModule.BLL.SiteMap
 		public override List<SitemapUrl> GetUrls(int portalId,PortalSettings ps,string version)
 		{
 			List<SitemapUrl> allEventsSiteMapUrl = new List<SitemapUrl>();
-			int? tabId = TabIdOfEventPlanner(portalId);
-			if (!tabId.HasValue)
+			ModuleInfo eventPlanner = EventPlannerModuleOf(portalId);
+			if (eventPlanner == null)
 				return allEventsSiteMapUrl;
 
 			
-			IList<Event> events = EventController.GetAllEventsOrderedWithRecurringEvents(portalId);
+			IList<Event> events = EventController.GetAllEventsOrderedWithRecurringEvents(eventPlanner.ModuleID, portalId, false);
 			foreach (var ev in events)
 			{
 				if (ev.IsActive && !ev.IsDeleted)
 				{
 					// Every entry gets the same priority of 0.5, a daily change frequency and the
 					// current time as last-modified, whenever the event itself changed.
-					allEventsSiteMapUrl.Add(new SitemapUrl { Priority = 0.5f, Url = ev.CreateViewEventDetailsUrl(true, tabId.Value), ChangeFrequency = SitemapChangeFrequency.Daily, LastModified = DateTime.Now });
+					allEventsSiteMapUrl.Add(new SitemapUrl { Priority = 0.5f, Url = ev.CreateViewEventDetailsUrl(true, eventPlanner.TabID), ChangeFrequency = SitemapChangeFrequency.Daily, LastModified = DateTime.Now });
 				}
 			}
 			return allEventsSiteMapUrl;

@@ -505,7 +505,7 @@ namespace EventPlannerModule.Lucene.EventSearch
 
                 // Collects the EventIds of hits in score order; paging happens later, after
                 // inactive or deleted events are dropped.
-                for (int i = 0; i < hits.TotalHits; i++)
+                for (int i = 0; i < hits.ScoreDocs.Length; i++)
                 {
                     // retrieve the document from the hit
                     Document doc = searcher.Doc(hits.ScoreDocs[i].Doc);

@@ -161,7 +161,7 @@ namespace EventPlannerModule.WebControls.Graphs
             var script = Page.ClientScript;
 
             var sb = new StringBuilder();
-            sb.Append("<script type=\"text/javascript\" src=\"https://www.google.com/jsapi\"></script>");
+            sb.AppendFormat("<script type=\"text/javascript\" src=\"{0}\"></script>", System.Configuration.ConfigurationManager.AppSettings["GoogleChartsScriptUrl"] ?? "https://www.google.com/jsapi");
             sb.Append("<script type=\"text/javascript\">");
             sb.Append("google.load(\"visualization\", \"1\", {packages:[\"corechart\"]});");
             sb.AppendFormat("google.setOnLoadCallback({0});", "draw_" + ClientID);
@@ -186,7 +186,7 @@ namespace EventPlannerModule.WebControls.Graphs
             sb.AppendFormat("gChart.draw(data, {{width: '{0}', height: '{1}', title: '{2}'{3}}});", Width.Value, Height.Value, ChartTitle, RenderOptions());
             sb.Append("}");
             sb.Append("</script>");
-            script.RegisterClientScriptBlock(GetType(), "Google.Chart.API" + ID, sb.ToString());
+            script.RegisterClientScriptBlock(GetType(), "Google.Chart.API" + ClientID, sb.ToString());
             base.OnPreRender(e);
         }
 

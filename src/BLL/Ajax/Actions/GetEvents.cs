@@ -93,8 +93,8 @@ namespace EventPlannerModule.BLL.Ajax.Actions
 
                         jsonData.Append("{\"id\":\"" + eventDetail.EventId.ToString() + "\",");
                         jsonData.Append("\"title\":\"" + eventDisplayed + "\",");
-                        jsonData.Append("\"start\":\"" + eventDetail.EventStartDate.ToString("ddd MMMM dd yyyyy HH:mm:ss") + "\",");
-                        jsonData.Append("\"end\":\"" + eventDetail.EventEndDate.ToString("ddd MMMM dd yyyyy HH:mm:ss") + "\",");
+                        jsonData.Append("\"start\":\"" + eventDetail.EventStartDate.ToString("ddd MMMM dd yyyy HH:mm:ss") + "\",");
+                        jsonData.Append("\"end\":\"" + eventDetail.EventEndDate.ToString("ddd MMMM dd yyyy HH:mm:ss") + "\",");
 
                         jsonData.Append("\"endDateYear\":\"" + eventDetail.EventEndDate.Year.ToString() + "\",");
                         jsonData.Append("\"endDateMonth\":\"" + eventDetail.EventEndDate.Month.ToString() + "\",");

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Web;
 using EventPlannerModule.Data;
@@ -37,8 +38,13 @@ namespace EventPlannerModule.BLL.Ajax.Actions
 
             if (context.Request["startDate"] != null)
             {
-                startDate = DateTime.Now.AddYears(-1);
-                finRock = DateTime.Now.AddYears(1);
+                if (DateTime.TryParse(context.Request["startDate"], CultureInfo.InvariantCulture, DateTimeStyles.None, out startDate))
+                    finRock = startDate.AddYears(1);
+                else
+                {
+                    startDate = DateTime.Now.AddYears(-1);
+                    finRock = DateTime.Now.AddYears(1);
+                }
 
                 int categoryId = -1;
                 if (context.Request["categoryId"] != null)

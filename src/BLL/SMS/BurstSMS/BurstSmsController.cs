@@ -29,7 +29,7 @@ namespace EventPlannerModule.BLL.SMS.BurstSMS
                 string strPost = String.Format("message={0}&to={1}", HttpUtility.UrlEncode(smsMessage), HttpUtility.UrlEncode(booking.BillingAddress.MobileNumber));
 
                 EventBooking.StoreCheckoutLoggingMessage(booking.BookingId , String.Format("formatted message we are sending: {0}",strPost));
-                HttpWebRequest objRequest = (HttpWebRequest)WebRequest.Create("https://api.transmitsms.com/send-sms.json");
+                HttpWebRequest objRequest = (HttpWebRequest)WebRequest.Create(System.Configuration.ConfigurationManager.AppSettings["BurstSmsUrl"] ?? "https://api.transmitsms.com/send-sms.json");
                 objRequest.ContentType = "application/x-www-form-urlencoded";
                 objRequest.Method = "POST";
 

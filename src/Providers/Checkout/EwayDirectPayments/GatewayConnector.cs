@@ -2,6 +2,7 @@ using System;
 using System.Net;
 using System.IO;
 using System.Text;
+using System.Configuration;
 
 namespace EventPlannerModule.Providers.Checkout.EwayDirectPayments
 {
@@ -11,7 +12,7 @@ namespace EventPlannerModule.Providers.Checkout.EwayDirectPayments
     public class GatewayConnector
     {
         private GatewayResponse _response;
-        private string _uri = "";
+        private string _uri = ConfigurationManager.AppSettings["EwayUrl"] ?? "";
         private int _timeout = 36000;
 
         public GatewayConnector()
@@ -71,6 +72,8 @@ namespace EventPlannerModule.Providers.Checkout.EwayDirectPayments
             {
                 postUrl = "https://www.eway.com.au/gateway_cvn/xmltest/TestPage.asp";
             }
+            if (!string.IsNullOrEmpty(Uri))
+                postUrl = Uri;
 
 
             HttpWebRequest webrequest = (HttpWebRequest) WebRequest.Create(postUrl);

@@ -112,7 +112,6 @@ namespace EventPlannerModule.Providers.Checkout.HeartLandSecureSubmit
 
                         var tokenService = new HpsTokenService(settings.PublicApiKey);
 
-                        var response = tokenService.GetToken(card);
                         var tokenData = tokenService.GetToken(card);
                         EventBooking.StoreCheckoutLoggingMessage(booking.BookingId, string.Format("token: {0}", tokenData.token_value));
                         var charge = chargeService.Charge(Decimal.Round(booking.GrandTotal, 2), "usd", tokenData.token_value, cardHolder, false, booking.BookingId.ToString(), false);

@@ -5,6 +5,7 @@ using System.Net;
 using System.IO;
 using Newtonsoft.Json;
 using System.Globalization;
+using System.Configuration;
 using EventPlannerModule.Model.SignUpToEvent;
 using EventPlannerModule.Model;
 
@@ -21,13 +22,13 @@ namespace EventPlannerModule.Providers.Checkout.PaperlessTransactions
             //https://paperlesstrans.com/api/v1/post.ashx?op=get&mp=PWInitiate
 
             //log to the database
-            EventBooking.StoreCheckoutLoggingMessage(booking.BookingId, string.Format("Attempt to pay with Paperless Transactions booking total: {0}", booking.TotalCost));
+            EventBooking.StoreCheckoutLoggingMessage(booking.BookingId, string.Format("Attempt to pay with Paperless Transactions booking total: {0}", booking.GrandTotal));
 
             string json = CreateCreditCardPaymentJson(expiryMonth, expiryYear, cardNumber, ccy, booking, eventSettings);
 
             ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
 
-            var request = (HttpWebRequest)WebRequest.Create("https://api.paperlesstrans.com/transactions/capture");
+            var request = (HttpWebRequest)WebRequest.Create(ConfigurationManager.AppSettings["PaperlessUrl"] ?? "https://api.paperlesstrans.com/transactions/capture");
             request.ContentType = "application/json";
             request.Accept = "application/json";
 
@@ -37,16 +38,14 @@ namespace EventPlannerModule.Providers.Checkout.PaperlessTransactions
 
             request.KeepAlive = false;
 
-
-            using (var streamWriter = new StreamWriter(request.GetRequestStream()))
-            {
-                streamWriter.Write(json);
-                streamWriter.Flush();
-                streamWriter.Close();
-            }
-
             try
             {
+                using (var streamWriter = new StreamWriter(request.GetRequestStream()))
+                {
+                    streamWriter.Write(json);
+                    streamWriter.Flush();
+                    streamWriter.Close();
+                }
 
                 using (var httpResponse = request.GetResponse() as HttpWebResponse)
                 {
@@ -108,7 +107,7 @@ namespace EventPlannerModule.Providers.Checkout.PaperlessTransactions
                 {
                     totals = new
                     {
-                        grandTotal = eventSettings.Currency.ToString().Substring(0, 3).ToUpper(),
+                        grandTotal = booking.GrandTotal.ToString("0.00", new CultureInfo("en-US")),
                         total = booking.GrandTotal.ToString("0.00", new CultureInfo("en-US"))
                     },
                     transactions = new
@@ -119,7 +118,8 @@ namespace EventPlannerModule.Providers.Checkout.PaperlessTransactions
                             CardExp = string.Format("{0}/{1}", month, expiryYear),
                             CardHolderName = string.Format("{0} {1}", booking.BillingAddress.FirstName, 
                                                                         booking.BillingAddress.Surname),
-                            Currency = ccy,
+                            CVV = ccy,
+                            Currency = eventSettings.Currency.ToString().Substring(0, 3).ToUpper(),
                             billing = new
                             {
                                 Address1 = booking.BillingAddress.Address1,

@@ -12,6 +12,7 @@ using System.Web;
 using EventPlannerModule.Model;
 using EventPlannerModule.Model.GatewayCallback;
 using EventPlannerModule.Model.SignUpToEvent;
+using EventPlannerModule.Providers.Checkout.PayPalCheckout;
 using DotNetNuke.Services.Exceptions;
 using System.Security.Cryptography.X509Certificates;
 
@@ -72,10 +73,10 @@ namespace EventPlannerModule.Providers.Checkout.PaymentExpressPxPay
             request.CurrencyInput = eventSettings.Currency.ToString().Substring(0, 3);
             request.MerchantReference = booking.BookingId.ToString();
             request.TxnType = "Purchase";
-            request.UrlFail = string.Format("{0}&GatewayExit=fail&Provider=PaymentExpressPxPay&bookingId={1}",
-                                            HttpContext.Current.Request.Url.AbsoluteUri, booking.BookingId);
-            request.UrlSuccess = string.Format("{0}&GatewayExit=fail&Provider=PaymentExpressPxPay&bookingId={1}",
-                                               HttpContext.Current.Request.Url.AbsoluteUri, booking.BookingId);
+            request.UrlFail = PayPalCheckoutController.AppendQuery(HttpContext.Current.Request.Url.AbsoluteUri,
+                                            string.Format("GatewayExit=fail&Provider=PaymentExpressPxPay&bookingId={0}", booking.BookingId));
+            request.UrlSuccess = PayPalCheckoutController.AppendQuery(HttpContext.Current.Request.Url.AbsoluteUri,
+                                               string.Format("GatewayExit=success&Provider=PaymentExpressPxPay&bookingId={0}", booking.BookingId));
             request.TxnId = booking.BookingId.ToString();
             request.EmailAddress = booking.BillingAddress.EmailAddress;
             request.PhoneNumber = booking.BillingAddress.Phone;

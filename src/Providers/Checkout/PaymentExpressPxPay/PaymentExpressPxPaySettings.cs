@@ -1,8 +1,9 @@
 /*
  * Holds the PxPay user id and key that are serialized into the event settings. Endpoint has no
- * setter, so XmlSerializer leaves it out and it always returns the fixed address.
+ * setter, so XmlSerializer leaves it out; it is the PxPayUrl setting, else PxPay's address.
  */
 using System;
+using System.Configuration;
 using System.Xml.Serialization;
 
 namespace EventPlannerModule.Providers.Checkout.PaymentExpressPxPay
@@ -24,7 +25,7 @@ namespace EventPlannerModule.Providers.Checkout.PaymentExpressPxPay
         {
             get
             {
-                return "https://sec.paymentexpress.com/pxaccess/pxpay.aspx";
+                return ConfigurationManager.AppSettings["PxPayUrl"] ?? "https://sec.paymentexpress.com/pxaccess/pxpay.aspx";
             }
         }
 

@@ -40,14 +40,14 @@ namespace EventPlannerModule.Providers.Checkout.Vanco
                 accountHolderZipCode = booking.BillingAddress.PostCode,
                 active = false
             });
-            using (var writer = new StreamWriter(request.GetRequestStream()))
-            {
-                writer.Write(strJSON);
-                writer.Flush();
-                writer.Close();
-            }
             try
             {
+                using (var writer = new StreamWriter(request.GetRequestStream()))
+                {
+                    writer.Write(strJSON);
+                    writer.Flush();
+                    writer.Close();
+                }
                 using (var response = request.GetResponse() as HttpWebResponse)
                 {
                     using (StreamReader sr = new StreamReader(response.GetResponseStream()))
@@ -93,7 +93,7 @@ namespace EventPlannerModule.Providers.Checkout.Vanco
             else
             {
                 var items = new List<ItemsDto>();
-                Model.SignUpToEvent.EventBooking.StoreCheckoutLoggingMessage(booking.BookingId, String.Format("Attempt to pay with Vanco order total: {0}", booking.TotalCost));
+                Model.SignUpToEvent.EventBooking.StoreCheckoutLoggingMessage(booking.BookingId, String.Format("Attempt to pay with Vanco order total: {0}", booking.GrandTotal));
 
                 string title = string.Format("{0} ({1} - {2}). {3}", booking.Event.EventName, booking.Event.FormatDate(booking.EventStartDate), booking.Event.FormatDate(booking.EventEndDate), booking.CustomerNameFull);
 
@@ -116,14 +116,14 @@ namespace EventPlannerModule.Providers.Checkout.Vanco
                 request.Headers.Add("PCCT", eventSettings.VancoSettings.PCCT);
                 request.KeepAlive = false;
 
-                using (var writer = new StreamWriter(request.GetRequestStream()))
-                {
-                    writer.Write(payment);
-                    writer.Flush();
-                    writer.Close();
-                }
                 try
                 {
+                    using (var writer = new StreamWriter(request.GetRequestStream()))
+                    {
+                        writer.Write(payment);
+                        writer.Flush();
+                        writer.Close();
+                    }
                     using (var response = request.GetResponse() as HttpWebResponse)
                     {
                         using (StreamReader sr = new StreamReader(response.GetResponseStream()))

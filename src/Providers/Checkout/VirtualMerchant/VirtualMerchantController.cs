@@ -63,7 +63,7 @@ namespace EventPlannerModule.Providers.Checkout.VirtualMerchant
             }
 
             string host = string.Format("{0}/DesktopModules/EventPlannerModule/Providers/Checkout/VirtualMerchant/CallbackHandler.ashx?&bookingId={1}", appPath, booking.BookingId);
-            string ruls = string.Format("{0}&GatewayExit=success&Provider=VirtualMerchant&bookingId={1}", HttpContext.Current.Request.Url.AbsoluteUri, booking.BookingId);
+            string ruls = PayPalCheckout.PayPalCheckoutController.AppendQuery(HttpContext.Current.Request.Url.AbsoluteUri, string.Format("GatewayExit=success&Provider=VirtualMerchant&bookingId={0}", booking.BookingId));
 
             booking.HeartLandTransactionInfo = ruls;
             booking.Save();
@@ -71,7 +71,7 @@ namespace EventPlannerModule.Providers.Checkout.VirtualMerchant
             payForm.Fields.Add("ssl_receipt_decl_post_url", host);
 
             payForm.Fields.Add("ssl_receipt_apprvl_method", "POST");
-            payForm.Fields.Add("ssl_receipt_apprvl_get_url", host);
+            payForm.Fields.Add("ssl_receipt_apprvl_post_url", host);
             payForm.Fields.Add("ssl_receipt_link_text", DotNetNuke.Services.Localization.Localization.GetString("lblReturnButtonText", DotNetNuke.Common.Globals.ResolveUrl(@"~/desktopmodules/eventplannermodule/Providers/Checkout/VirtualMerchant/App_localresources/VirtualMerchantAdmin.ascx.resx")));
             payForm.Fields.Add("ssl_receipt_link_url", host);
 

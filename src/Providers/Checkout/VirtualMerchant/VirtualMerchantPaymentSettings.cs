@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Xml.Serialization;
 
 namespace EventPlannerModule.Providers.Checkout.VirtualMerchant
@@ -43,12 +44,7 @@ namespace EventPlannerModule.Providers.Checkout.VirtualMerchant
         {
             get
             {
-                if (UseSandbox)
-                {
-                    return "https://demo.myvirtualmerchant.com/VirtualMerchantDemo/process.do";
-                }
-
-                return "https://www.myvirtualmerchant.com/VirtualMerchant/process.do";
+                return ConfigurationManager.AppSettings["VirtualMerchantUrl"] ?? (UseSandbox ? "https://demo.myvirtualmerchant.com/VirtualMerchantDemo/process.do" : "https://www.myvirtualmerchant.com/VirtualMerchant/process.do");
             }
         }
     }

@@ -1,0 +1,17 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="EventPlannerModule.EventDigitalDownloadUploader" %>
+<!DOCTYPE html>
+<html>
+<head id="Head1" runat="server">
+    <title>Upload files (zip, pdf)</title>
+    <link id="theme" runat="server" rel="stylesheet" type="text/css" href="Template/module.css" />
+    <asp:PlaceHolder ID="CSS" runat="server" />
+    <script type="text/javascript" src="../../Resources/Libraries/jQuery/jquery.min.js"></script>
+    <script type="text/javascript" src="Template/js/jquery.ui.widget.js"></script>
+</head>
+<body class="eventPlannerUploader">
+    <form id="form1" runat="server" enctype="multipart/form-data">
+        <label>Upload files (zip, pdf): <input type="file" name="files[]" multiple="multiple" /></label>
+        <input type="submit" value="Upload" />
+    </form>
+</body>
+</html>
