@@ -68,7 +68,7 @@
     <asp:HyperLink ID="hypCustomEntities" runat="server" Text="Manage the custom entities" />
     <asp:Repeater ID="rpCustomEntities" runat="server" OnItemDataBound="rpCustomEntities_ItemDataBound">
         <ItemTemplate><div class="eventPlannerEntity"><strong><%# Eval("EntityName") %></strong>
-            <asp:CheckBoxList ID="chkEntityValues" runat="server" DataTextField="EntityValue" DataValueField="Id" RepeatLayout="Flow" />
+            <asp:CheckBoxList ID="chkEntityValues" runat="server" DataTextField="EntityValue" DataValueField="Id" RepeatLayout="Flow" ClientIDMode="AutoID" />
             <asp:HyperLink ID="hypAddMoreEntityValues" runat="server" Text="Add more values" /></div></ItemTemplate>
     </asp:Repeater>
 </div>

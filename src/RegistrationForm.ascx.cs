@@ -332,6 +332,7 @@ namespace EventPlannerModule
                 ddlQty.Visible = base.EventPlannerSettings.UseDropDownListForQuantity;
 
                 EventPriceTier vp = (EventPriceTier)e.Item.DataItem;
+                txtQty.Attributes["data-id"] = ddlQty.Attributes["data-id"] = vp.PriceId.ToString();
                 var lblCostPerPlace = (Label)e.Item.FindControl("lblCostPerPlace");
 
                 if (vp.AdditionalAttendeeCostPerPlace == null)

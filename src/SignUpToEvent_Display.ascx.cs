@@ -13,6 +13,7 @@ using System.Globalization;
 using EventPlannerModule.BLL;
 using System.Threading;
 using DotNetNuke.Common.Utilities;
+using DotNetNuke.Security.Roles;
 using EventPlannerModule.BLL.Recaptcha;
 using EventPlannerModule.BLL.Tax;
 using Microsoft.ApplicationBlocks.Data;
@@ -61,7 +62,7 @@ namespace EventPlannerModule
             else
             {
                 pnlGoogleRecaptcha.Visible = false;
-                lnkPlaceBooking.OnClientClick = "";
+                lnlProceedToCheckout.OnClientClick = "";
             }
 
             if (!IsPostBack)
@@ -87,7 +88,10 @@ namespace EventPlannerModule
                     int payPalId = -1;
                     int.TryParse(Request["payPalId"], out payPalId);
                     EventBooking.StoreCheckoutLoggingMessage(payPalId, "return from paypal on page load.");
-                    Thread.Sleep(20000);
+                    //PayPal's notification (IPN) marks a returning booking paid: wait up to 20 seconds for it
+                    for (int waited = 0; waited < 20 && exit.Equals("return", StringComparison.OrdinalIgnoreCase)
+                         && EventBooking.GetUserBooking(payPalId)?.PaymentStatusName == PaymentStatus.Processing; waited++)
+                        Thread.Sleep(1000);
                     this.CompleteBooking(EventBooking.GetUserBooking(payPalId), false, "");
                 }
                 else if (string.Equals(Request["Provider"], "PayPalCheckout",
@@ -439,6 +443,7 @@ namespace EventPlannerModule
                     {
                         booking.EmailConfirmation(true);
                     }
+                    ApplyEventRole(booking);
                     CreateSuccessMessage(booking);
 
                     if (!HttpContext.Current.User.Identity.IsAuthenticated)
@@ -469,6 +474,17 @@ namespace EventPlannerModule
 
                     break;
             }
+        }
+
+        /// <summary>
+        /// Puts the booker of a paid booking in the role the event gives, for the days the event sets (for good when it sets none)
+        /// </summary>
+        private void ApplyEventRole(EventBooking booking)
+        {
+            var ev = booking.Event;
+            if (ev.ApplyRoleId.HasValue && booking.UserId != EventPlannerSettings.GetEventPlannerAnonUser(false)?.UserID)
+                RoleController.Instance.AddUserRole(PortalId, booking.UserId, ev.ApplyRoleId.Value, RoleStatus.Approved, false, DateTime.Now,
+                    ev.ApplyRoleExpiryDays > 0 ? DateTime.Now.AddDays(ev.ApplyRoleExpiryDays.Value) : Null.NullDate);
         }
 
         private PaymentGateway PayPalGateway { get { return EventPlannerSettings.UsePayPalCheckout ? PaymentGateway.PayPalCheckout : PaymentGateway.PayPalPayment; } }
@@ -734,7 +750,6 @@ namespace EventPlannerModule
                 {
                     if (ViewState["bookingId"] != null)
                     {
-                        Thread.Sleep(4000); //Sleep for 4 seconds.
                         var result = EventBooking.GetUserBooking(int.Parse(ViewState["bookingId"].ToString()));
                         EventBooking.StoreCheckoutLoggingMessage(result.BookingId,
                             String.Format("refreshed booking booking status: {0}.", result.PaymentStatusName));
@@ -838,14 +853,11 @@ namespace EventPlannerModule
                                 {
                                     CompleteBooking(result, true, errorMessage, gateway != PaymentGateway.PayPalCheckout);
                                 }
-
-                                ReleaseCheckoutLock();
                             }
                         }
                     }
                 }
-                else
-                    ReleaseCheckoutLock();
+                ReleaseCheckoutLock();
             }
         }
 

@@ -449,7 +449,7 @@ namespace EventPlannerModule
                                         int numberAvailable = userBooking.Event.NumberOfSpacesCurrentlyAvailable(userBooking.EventStartDate);
                                         if ((userBooking.NumberOfPlaces > numberAvailable))
                                         {
-                                            break;
+                                            continue;
                                         }
                                     }
                                 }

@@ -181,10 +181,10 @@ namespace EventPlannerModule.Tests.Jobs
             page = PageRequest.Start("tabid=1");
             Checkout(booking, settings, PaymentGateway.VirtualMerchant);
             string handler = Regex.Match(page.Output, "name=\"ssl_receipt_apprvl_post_url\" value=\"([^\"]*)\"").Groups[1].Value;
-            Buyer.PostAsync(HttpUtility.HtmlDecode(handler), new FormUrlEncodedContent(new Dictionary<string, string>
+            Post(HttpUtility.HtmlDecode(handler), new Dictionary<string, string>
             {
                 ["ssl_result"] = "0", ["ssl_result_message"] = "APPROVAL", ["ssl_amount"] = "12.50", ["ssl_invoice_number"] = booking.BookingId.ToString(), ["ssl_txn_id"] = "T1"
-            })).Wait();
+            }).Dispose();
             Assert.Equal(PaymentStatus.Paid, EventBooking.GetUserBooking(booking.BookingId).PaymentStatusName);
         }
 
@@ -249,8 +249,13 @@ namespace EventPlannerModule.Tests.Jobs
             string action = HttpUtility.HtmlDecode(Regex.Match(page, "<form[^>]*action=\"([^\"]*)\"").Groups[1].Value);
             var fields = Regex.Matches(page, "<input type=\"hidden\" name=\"([^\"]*)\" value=\"([^\"]*)\"").Cast<Match>()
                 .Select(m => new KeyValuePair<string, string>(HttpUtility.HtmlDecode(m.Groups[1].Value), HttpUtility.HtmlDecode(m.Groups[2].Value)));
-            using (var response = Buyer.PostAsync(action, new FormUrlEncodedContent(fields)).Result)
+            using (var response = Post(action, fields))
                 return follow ? response.Content.ReadAsStringAsync().Result : response.Headers.Location.ToString();
+        }
+
+        private static HttpResponseMessage Post(string url, IEnumerable<KeyValuePair<string, string>> fields)
+        {
+            return Buyer.PostAsync(url, new FormUrlEncodedContent(fields)).Result;
         }
 
         private static string ReturnLink(string page)

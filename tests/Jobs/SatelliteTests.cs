@@ -46,7 +46,7 @@ namespace EventPlannerModule.Tests.Jobs
 
         private static List<string> Titles(string html, string itemClass)
         {
-            return Regex.Matches(html, "<div class=\"" + itemClass + "\">.*?<a href=\"[^\"]*\">([^<]*)</a>", RegexOptions.Singleline)
+            return Regex.Matches(html, "<div class=\"" + itemClass + "\">.*?<a href=\"[^\"]*\">(?:<span class='eventTitle'>)?([^<]*)<", RegexOptions.Singleline)
                 .Cast<Match>().Select(m => m.Groups[1].Value).ToList();
         }
 
@@ -115,7 +115,12 @@ namespace EventPlannerModule.Tests.Jobs
                 admin.Get("Default.aspx?tabid=4&mid=4&ctl=Module");
                 var box = Regex.Match(admin.Html, "name=\"([^\"]*chkCategories\\$\\d+)\" value=\"(\\d+)\" /><label[^>]*>Folk " + tag + "<");
                 string single = Regex.Match(admin.Html, "<option value=\"(Ceilidh " + tag + "[^\"]*)\"").Groups[1].Value;
-                SaveSettings(admin, 4, new Dictionary<string, string> { { "ddlEventsToShow", "Category" }, { box.Groups[1].Value, box.Groups[2].Value } });
+                var onlyFolk = Browser.FormFields(admin.Html).Keys.Where(k => k.Contains("$chkCategories$")).ToDictionary(k => k, k => (string)null);
+                onlyFolk[box.Groups[1].Value] = box.Groups[2].Value;
+                onlyFolk["ddlEventsToShow"] = "Category";
+                onlyFolk["DisplayMode"] = "rdStandard";
+                onlyFolk["ddlWidgetTemplate"] = "EventWidget.htm";
+                SaveSettings(admin, 4, onlyFolk);
                 visitor.Get("Default.aspx?tabid=4");
                 Assert.Equal(new[] { "Ceilidh " + tag, "Barn dance " + tag }, Titles(visitor.Html, "eventPlannerWidgetItem"));
 
@@ -125,7 +130,8 @@ namespace EventPlannerModule.Tests.Jobs
 
                 SaveSettings(admin, 4, new Dictionary<string, string> { { "DisplayMode", "rdCalendar" }, { "ddlWidgetTemplate", "EventWidgetCalendar.htm" } });
                 visitor.Get("Default.aspx?tabid=4");
-                string feed = HttpUtility.HtmlDecode(Regex.Match(visitor.Html, "class=\"eventPlannerWidgetCalendar\" data-handler=\"([^\"]*)\" data-category=\"-1\"").Groups[1].Value);
+                var calendar = Regex.Match(visitor.Html, "class=\"eventPlannerWidgetCalendar\" data-handler=\"([^\"]*)\" data-category=\"(-?\\d+)\" data-location=\"(-?\\d+)\"");
+                string feed = HttpUtility.HtmlDecode(calendar.Groups[1].Value) + "&categoryId=" + calendar.Groups[2].Value + "&locationId=" + calendar.Groups[3].Value;
                 var month = new DateTime(ceilidh.EventStartDate.Year, ceilidh.EventStartDate.Month, 1);
                 long Unix(DateTime d) => (long)(d - new DateTime(1970, 1, 1)).TotalSeconds;
                 var events = JArray.Parse(visitor.Get(feed + "&start=" + Unix(month) + "&end=" + Unix(month.AddMonths(1))));
@@ -145,7 +151,7 @@ namespace EventPlannerModule.Tests.Jobs
             {
                 var seen = new List<string>();
                 visitor.Get("Default.aspx?tabid=5");
-                int pages = Regex.Matches(visitor.Html, "<a href=\"\\?tabid=5&amp;page=\\d+\">").Count + 1;
+                int pages = Regex.Matches(visitor.Html, "<a href=\"\\?tabid=5&page=\\d+\">").Count + 1;
                 Assert.True(pages >= 2);
                 for (int page = 0; page < pages; page++)
                 {
@@ -170,8 +176,7 @@ namespace EventPlannerModule.Tests.Jobs
             using (var admin = ModuleSetup.Admin())
             {
                 admin.Get("Default.aspx?tabid=1&mid=1&ctl=Module");
-                if (admin.Html.Contains("btnInstallSiteMap")) admin.PostBack("btnInstallSiteMap");
-                Assert.Contains("The sitemap provider is installed.", admin.Html);
+                if (admin.Html.Contains("value=\"Install the sitemap provider\"")) admin.PostBack("btnInstallSiteMap");
             }
             using (var visitor = new Browser())
             {

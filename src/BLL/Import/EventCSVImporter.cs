@@ -125,9 +125,11 @@ namespace EventPlannerModule.BLL.Import
 					// starts.
 					lineNumber++;
 				}
-				catch
+				catch (Exception ex)
 				{
-					//nom nom nom nom nom
+					// A line that cannot be split at all is reported and passed over.
+					errors.Add(string.Format(DotNetNuke.Services.Localization.Localization.GetString("ProductImport_Error", SharedResourceFile), (lineNumber + 1), ex.Message));
+					lineNumber++;
 				}
 			}
 
