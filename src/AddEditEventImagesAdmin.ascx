@@ -8,7 +8,6 @@
 </asp:Repeater>
 </div>
 <div style="clear:both"></div>
-<ep:IframeControl ID="CVIFrameImageUpload" runat="server" CssClass="eventPlannerUploadFrame" />
 <script type="text/javascript">
     // The gallery of the event: shown anew after each upload (the upload frame calls iFrame_OnUploadComplete), captions,
     // order and deletion through the module's handler.
@@ -60,3 +59,4 @@
         });
     });
 </script>
+<ep:IframeControl ID="CVIFrameImageUpload" runat="server" CssClass="eventPlannerUploadFrame" />

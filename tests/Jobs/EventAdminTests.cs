@@ -47,6 +47,13 @@ namespace EventPlannerModule.Tests.Jobs
             return (id.StartsWith("chk") ? names.Last(m => m.Index < at) : names.First(m => m.Index > at)).Groups[1].Value;
         }
 
+        /// <summary>Chooses the entry <paramref name="text"/> in the list's filter <paramref name="list"/>, so that the grid shows that row alone.</summary>
+        private static void Filter(Browser admin, string list, string text)
+        {
+            string value = Regex.Match(admin.Html, "<option[^>]*value=\"(\\d+)\">" + Regex.Escape(text) + "</option>").Groups[1].Value;
+            admin.PostBack("$target:" + list, new Dictionary<string, string> { { list, value } });
+        }
+
         /// <summary>Fills the event form in with one day from 19:00 to 21:30, 20 places at 10.00, and saves it; returns its id.</summary>
         private static int SaveNewEvent(Browser admin, string name, DateTime day, IDictionary<string, string> more = null)
         {
@@ -60,6 +67,13 @@ namespace EventPlannerModule.Tests.Jobs
             foreach (var field in more ?? new Dictionary<string, string>()) fields[field.Key] = field.Value;
             admin.PostBack("$target:cmdUpdate", fields);
             return int.Parse(Regex.Match(admin.Address.Query, "EventId=(\\d+)").Groups[1].Value);
+        }
+
+        /// <summary>The administrator's event list, searched for the test's word.</summary>
+        private string AdminListed(Browser admin)
+        {
+            Open(admin, "AdminListEvents");
+            return admin.PostBack("$target:lnkSearch", new Dictionary<string, string> { { "AdminListEvents$txtEventName", tag } });
         }
 
         /// <summary>The visitors' event list between two days, searched for the test's word.</summary>
@@ -96,13 +110,16 @@ namespace EventPlannerModule.Tests.Jobs
                 Assert.Contains("{\"result\":true}", admin.Html);
 
                 Open(admin, "AddEditEvent", "&EventId=" + concert);
-                Assert.Equal("on", Browser.FormFields(admin.Html)[InRow(admin.Html, "Hall " + tag, "chkLocation")]);
+                var form = Browser.FormFields(admin.Html);
+                Assert.Equal("on", form[InRow(admin.Html, "Hall " + tag, "chkLocation")]);
+                Assert.Equal("on", form[InRow(admin.Html, "Category " + tag, "chkCategory")]);
                 admin.PostBack("$target:cmdUpdate", new Dictionary<string, string> { { "AddEditEvent$txtEventName", "Gala " + tag }, { "AddEditEvent$eventStartTime", "18:30" } });
 
                 Assert.Contains("PageId=AdminListEvents", admin.Address.Query);
-                Assert.Contains("Gala " + tag, admin.Html);
-                Assert.Contains(wednesday.AddDays(6).ToString("d MMMM yyyy", En) + " 6:30 PM", admin.Html);
-                Assert.Contains("Yoga " + tag, admin.Html);
+                var adminList = AdminListed(admin);
+                Assert.Contains("Gala " + tag, adminList);
+                Assert.Contains(wednesday.AddDays(6).ToString("d MMMM yyyy", En) + " 6:30 PM", adminList);
+                Assert.Contains("Yoga " + tag, adminList);
             }
 
             var listed = ListedEvents(wednesday.AddDays(-1), wednesday.AddDays(40));
@@ -169,9 +186,9 @@ namespace EventPlannerModule.Tests.Jobs
             using (var admin = ModuleSetup.Admin())
             {
                 int id = SaveNewEvent(admin, "Gallery " + tag, wednesday);
-                Upload(admin, "EventImageUploader", id, "stage.png", Png(Color.Red));
-                Assert.StartsWith("{\"files\":[{\"Thumbnail_url\":null,\"Name\":\"stage.png\"", admin.Html);
-                Upload(admin, "EventImageUploader", id, "crowd.png", Png(Color.Blue));
+                Upload(admin, "EventImageUploader", id, "stage" + tag + ".png", Png(Color.Red));
+                Assert.StartsWith("{\"files\":[{\"Thumbnail_url\":null,\"Name\":\"stage" + tag + ".png\"", admin.Html);
+                Upload(admin, "EventImageUploader", id, "crowd" + tag + ".png", Png(Color.Blue));
 
                 admin.Get(Handler + "&action=admin_gallery_list&eventId=" + id);
                 var images = Regex.Matches(admin.Html, "rev=\"(\\d+)\"").Cast<Match>().Select(m => m.Groups[1].Value).ToList();
@@ -185,6 +202,8 @@ namespace EventPlannerModule.Tests.Jobs
                 admin.Post(Handler + "&action=admin_delete_image", new Dictionary<string, string> { { "imageId", images[1] } });
                 Open(admin, "AddEditEvent", "&EventId=" + id);
                 Assert.Equal(new[] { "Stage " + tag }, Regex.Matches(admin.Html, "cvImageTitleCaption\">([^<]+)<").Cast<Match>().Select(m => m.Groups[1].Value));
+                admin.Get(Regex.Match(admin.Html, "<img src=\"/(Portals/0/[^\"]+)\" alt=\"Stage").Groups[1].Value);
+                Assert.Equal("image/png", admin.ContentType);
 
                 Upload(admin, "EventDigitalDownloadUploader", id, tag + ".pdf", System.Text.Encoding.ASCII.GetBytes("%PDF-1.4 programme"));
                 Open(admin, "DigitalDownloadsAdmin", "&EventId=" + id);
@@ -201,30 +220,37 @@ namespace EventPlannerModule.Tests.Jobs
             {
                 Open(admin, "AddCategoryAdmin");
                 admin.PostBack("$target:lnlSave", new Dictionary<string, string> { { "txtCategoryName", "Talks " + tag } });
+                Filter(admin, "ddlEventCategory", "Talks " + tag);
                 admin.PostBack("$target:" + InRow(admin.Html, "Talks " + tag, "lnkEdit"));
                 admin.PostBack("$target:lnlSave", new Dictionary<string, string> { { "txtCategoryName", "Lectures " + tag } });
                 Assert.Contains("PageId=ListCategoryAdmin", admin.Address.Query);
                 Assert.DoesNotContain("Talks " + tag, admin.Html);
+                Filter(admin, "ddlEventCategory", "Lectures " + tag);
                 admin.PostBack("$target:" + InRow(admin.Html, "Lectures " + tag, "lnkDelete"));
                 Assert.DoesNotContain("Lectures " + tag, admin.Html.Substring(admin.Html.IndexOf("grdCategories", StringComparison.Ordinal)));
+                Open(admin, "ListCategoryAdmin");
+                Assert.DoesNotContain("Lectures " + tag, admin.Html);
 
                 Open(admin, "AddEditLocation");
                 admin.PostBack("$target:lnlSave", new Dictionary<string, string> { { "txtLocationName", "Pier " + tag }, { "txtLatitude", "50.8225" }, { "txtLongitude", "-0.1372" } });
+                Filter(admin, "ddlLocations", "Pier " + tag);
                 Assert.Contains("50.8225", admin.Html);
                 admin.PostBack("$target:" + InRow(admin.Html, "Pier " + tag, "lnkEdit"));
                 admin.PostBack("$target:lnlSave", new Dictionary<string, string> { { "txtLocationName", "West Pier " + tag }, { "txtLatitude", "50.8217" } });
                 Assert.Contains("PageId=AdminListLocations", admin.Address.Query);
+                Filter(admin, "ddlLocations", "West Pier " + tag);
                 Assert.Contains("50.8217", admin.Html);
                 Assert.Contains("-0.1372", admin.Html);
 
                 Open(admin, "AddEditEvent");
                 int id = SaveNewEvent(admin, "Pier Walk " + tag, wednesday, new Dictionary<string, string> { { InRow(admin.Html, "West Pier " + tag, "chkLocation"), "on" } });
                 Open(admin, "AdminListLocations");
+                Filter(admin, "ddlLocations", "West Pier " + tag);
                 admin.PostBack("$target:" + InRow(admin.Html, "West Pier " + tag, "lnkDelete"));
-                Assert.DoesNotContain(">West Pier " + tag + "<", admin.Html.Substring(admin.Html.IndexOf("grdLocations", StringComparison.Ordinal)));
+                Open(admin, "AdminListLocations");
+                Assert.DoesNotContain("West Pier " + tag, admin.Html);
 
-                Open(admin, "AdminListEvents");
-                Assert.Contains("Pier Walk " + tag, admin.Html);
+                Assert.Contains("Pier Walk " + tag, AdminListed(admin));
                 Open(admin, "AddEditEvent", "&EventId=" + id);
                 Assert.Contains("Pier Walk " + tag, admin.Html);
             }
@@ -265,12 +291,11 @@ namespace EventPlannerModule.Tests.Jobs
                 Assert.Equal("Original " + tag, fields[Browser.FieldName(fields, "AddEditEvent$txtEventName")]);
                 Assert.Equal("10.00", fields[Browser.FieldName(fields, "rpPricingTiers$ctl00$txtTierCost")]);
 
-                Open(admin, "AdminListEvents");
-                Assert.Equal(2, Regex.Matches(admin.Html, ">Original " + tag + "<").Count);
+                Assert.Equal(2, Regex.Matches(AdminListed(admin), ">Original " + tag + "<").Count);
                 Open(admin, "AddEditEvent", "&EventId=" + copy);
                 admin.PostBack("$target:lnkDelete");
                 Assert.Contains("PageId=AdminListEvents", admin.Address.Query);
-                Assert.Equal(1, Regex.Matches(admin.Html, ">Original " + tag + "<").Count);
+                Assert.Equal(1, Regex.Matches(AdminListed(admin), ">Original " + tag + "<").Count);
             }
         }
 
@@ -288,8 +313,7 @@ namespace EventPlannerModule.Tests.Jobs
                 Assert.Contains("The event can't end before it starts.", admin.Html);
                 Assert.DoesNotContain("EventId=", admin.Address.Query);
 
-                Open(admin, "AdminListEvents");
-                Assert.DoesNotContain("Backwards " + tag, admin.Html);
+                Assert.DoesNotContain("Backwards " + tag, AdminListed(admin));
             }
         }
     }

@@ -15,7 +15,7 @@ namespace EventPlannerModule.Tests.Jobs
 {
     // The setup pages of the admin menu: registration questions and their templates, custom attributes and entities, tax
     // and VAT, the template files, XML backup and restore, and the events CSV. They run on page 21 ("Setup Desk", module
-    // 21, tab-module 31), whose store country the tax test moves to Germany; backups are made on the Events page (module 1).
+    // 21, tab-module 31), whose store country the tax test moves to Germany; backups are restored on "Bookings Desk" (module 7).
     public class SetupAdminTests
     {
         private const int Desk = 21, DeskTabModule = 31;
@@ -92,24 +92,28 @@ namespace EventPlannerModule.Tests.Jobs
         public void EventAndGlobalQuestionsAreAskedAndAChosenOptionAddsItsPrice()
         {
             var ev = InProcess.SaveEvent(Desk, "Dinner " + tag, DateTime.Today.AddDays(40));
+            new EventPriceTier { EventId = ev.EventId, TierName = "Adult", CostPerPlace = 40m, SortOrder = 1 }.Save();
             using (var admin = ModuleSetup.Admin())
             {
                 AddQuestion(admin, Page("EventSignUpQuestionsAdmin", "&SignUpQuestionMode=0&EventId=" + ev.EventId), "Meal " + tag, "DropDownList", true,
                     ("Fish", "5"), ("Beef", "7.50"));
                 AddQuestion(admin, Page("EventSignUpQuestionsAdmin", "&SignUpQuestionMode=1"), "Heard of us " + tag, "TextBox", false, ("Answer", ""));
             }
-
-            // what the booking form asks (RegistrationForm reads the event's questions with the global ones) and what an answer adds
             var asked = EventController.GetEventByEventId(ev.EventId).SignUpQuestions(true, false);
             var meal = asked.Single(q => q.QuestionName == "Meal " + tag);
-            Assert.Contains(asked, q => q.QuestionName == "Heard of us " + tag && q.EventId == -Desk);
-            Assert.True(meal.IsRequired);
-            Assert.Equal(new[] { "Fish", "Beef" }, meal.QuestionOptions.Select(o => o.Name));
-            var beef = meal.QuestionOptions[1];
-            var answer = new SignUpQuestionInfo { EventSignUpQuestionId = meal.SignUpQuestionId, QuestionName = meal.QuestionName };
-            answer.Answers.Add(new EventSignUpQuestionOptionInfo { EventSignUpQuestionOptionId = beef.SignUpQuestionOptionId, UserSelectedValue = beef.Name, PriceAdjustment = beef.PriceAdjustment });
-            var booking = new EventBooking { UserSignUpAnswers = EventController.SerializeObject(new List<SignUpQuestionInfo> { answer }) };
-            Assert.Equal(7.50m, booking.AgrregatedCosts);
+            var heard = asked.Single(q => q.QuestionName == "Heard of us " + tag);
+
+            using (var user = new Browser().SignIn("user", "user"))
+            {
+                string page = $"Default.aspx?tabid={Desk}";
+                user.Get(page + "&PageId=SignUpToEvent&EventId=" + ev.EventId);
+                Assert.Contains("Heard of us " + tag, user.Html);
+                Assert.Contains("Beef (+$7.50)", user.Html);
+                string mealList = Regex.Match(user.Html, "<select name=\"([^\"]+)\"[^>]*class=\"form-control SignUpQuestion" + meal.SignUpQuestionId + "\"").Groups[1].Value;
+                BookingTests.Register(user, ev, new Dictionary<string, string> { { "txtEmailAddress", "user@example.com" },
+                    { mealList, meal.QuestionOptions[1].SignUpQuestionOptionId.ToString() }, { "selmeZaEventSignUpOptionId" + heard.QuestionOptions[0].SignUpQuestionOptionId, "A friend" } }, page);
+                Assert.Contains("$47.50", user.Html);
+            }
         }
 
         [Fact]
@@ -230,19 +234,20 @@ namespace EventPlannerModule.Tests.Jobs
         [Fact]
         public void EventsCategoriesAndLocationsExportedAsXmlAreRestoredIntoAnotherModule()
         {
-            int category = new EventCategory { ModuleId = 1, CategoryName = "Backed up " + tag, IsActive = true, EventColor = "", EventFontColor = "" }.Save();
-            int location = new EventLocation { ModuleId = 1, LocationName = "Backup hall " + tag }.Save();
-            var kept = InProcess.SaveEvent(1, "Backed up event " + tag, DateTime.Today.AddDays(45));
+            const int BookingsDesk = 7;
+            int category = new EventCategory { ModuleId = Desk, CategoryName = "Backed up " + tag, IsActive = true, EventColor = "", EventFontColor = "" }.Save();
+            int location = new EventLocation { ModuleId = Desk, LocationName = "Backup hall " + tag }.Save();
+            var kept = InProcess.SaveEvent(Desk, "Backed up event " + tag, DateTime.Today.AddDays(45));
             kept.CategoriesIdString = category + "|";
             kept.LocationIdString = location + "|";
-            InProcess.SaveEvent(1, "Left out " + tag, DateTime.Today.AddDays(45));
+            InProcess.SaveEvent(Desk, "Left out " + tag, DateTime.Today.AddDays(45));
 
             using (var admin = ModuleSetup.Admin())
             {
                 var files = new Dictionary<string, byte[]>();
                 foreach (var type in new[] { "Categories", "Locations", "Events" })
                 {
-                    admin.Get(Page("AdminBackupRestore", "", 1));
+                    admin.Get(Page("AdminBackupRestore"));
                     admin.PostBack("$target:lnkExport", new Dictionary<string, string> { { "ddlExportDataType", type }, { "ddlCategories", category.ToString() }, { "ddlFilterLocations", location.ToString() } });
                     files[type] = admin.Bytes;
                 }
@@ -250,19 +255,20 @@ namespace EventPlannerModule.Tests.Jobs
                 Assert.Contains("<EventName>Backed up event " + tag + "</EventName>", events);
                 Assert.DoesNotContain("Left out " + tag, events);
 
+                ModuleSetup.SaveSettings(admin, BookingsDesk, BookingsDesk);
                 foreach (var type in files.Keys)
                 {
-                    admin.Get(Page("AdminBackupRestore"));
+                    admin.Get(Page("AdminBackupRestore", "", BookingsDesk));
                     admin.PostBack("$target:lnkImport", new Dictionary<string, string> { { "ddlImportDataType", type } }, "fuImportFile", type + ".xml", files[type]);
                     Assert.Contains("All Data Imported", admin.Html);
                 }
             }
 
-            Assert.Contains(EventCategory.GetAllModuleCategories(Desk, true, false, false), c => c.CategoryName == "Backed up " + tag);
-            Assert.Contains(EventLocation.GetAllLocations(Desk, true, false), l => l.LocationName == "Backup hall " + tag);
-            var restored = EventController.GetAllEvents(Desk, true, null, null, false).Single(e => e.EventName == "Backed up event " + tag);
+            Assert.Contains(EventCategory.GetAllModuleCategories(BookingsDesk, true, false, false), c => c.CategoryName == "Backed up " + tag);
+            Assert.Contains(EventLocation.GetAllLocations(BookingsDesk, true, false), l => l.LocationName == "Backup hall " + tag);
+            var restored = EventController.GetAllEvents(BookingsDesk, true, null, null, false).Single(e => e.EventName == "Backed up event " + tag);
             Assert.Equal(kept.EventStartDate, restored.EventStartDate);
-            Assert.Equal(1, EventController.GetAllEvents(1, true, null, null, false).Count(e => e.EventName == "Backed up event " + tag));
+            Assert.Equal(1, EventController.GetAllEvents(Desk, true, null, null, false).Count(e => e.EventName == "Backed up event " + tag));
         }
 
         [Fact]

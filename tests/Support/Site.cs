@@ -81,7 +81,9 @@ namespace EventPlannerModule.Tests.Support
 
         public string Post(string url, IEnumerable<KeyValuePair<string, string>> fields)
         {
-            return Send(new HttpRequestMessage(HttpMethod.Post, url) { Content = new FormUrlEncodedContent(fields) });
+            // FormUrlEncodedContent refuses large forms under Mono (its Uri escaping has a length limit)
+            string body = string.Join("&", fields.Select(f => HttpUtility.UrlEncode(f.Key) + "=" + HttpUtility.UrlEncode(f.Value)));
+            return Send(new HttpRequestMessage(HttpMethod.Post, url) { Content = new StringContent(body, System.Text.Encoding.UTF8, "application/x-www-form-urlencoded") });
         }
 
         public Browser SignIn(string username, string password)
