@@ -3,6 +3,7 @@ using System.IO;
 using System.Web;
 using System.Web.UI.WebControls;
 using DotNetNuke.Common.Utilities;
+using DotNetNuke.Framework.JavaScriptLibraries;
 using DotNetNuke.Services.Localization;
 using EventPlannerModule.BLL.PdfCreator;
 using EventPlannerModule.Model;
@@ -38,6 +39,7 @@ namespace EventPlannerModule
         protected Label lblTotal;
         protected LinkButton lnkDownloadPdf;
         protected HyperLink hypMyBookings;
+        protected PlaceHolder plcManageBooking;
 
         private EventBooking booking;
 
@@ -61,8 +63,11 @@ namespace EventPlannerModule
             lblPlaces.Text = booking.AttendeesStringFormatted;
             lblAnswers.Text = booking.AnswersToHtml;
             lblAdditionalInformation.Text = HttpUtility.HtmlEncode(booking.AdditionalInformation);
+            plcManageBooking.Visible = HasManageBookingsRole();
+            if (plcManageBooking.Visible)
+                JavaScript.RequestRegistration(CommonJs.jQueryUI);
             rpGuests.DataSource = booking.BookingGuests;
-            rpGuests.DataBind();
+            pnlBookingDetails.DataBind();
 
             lblCouponCode.Text = booking.UsingCouponCode ? booking.CouponCode : "--";
             lblSubtotal.Text = booking.TotalCost.ToString("C", EventPlannerSettings.LocalFormat);
@@ -83,6 +88,21 @@ namespace EventPlannerModule
                 EventStartDate = Null.NullDate,
                 EventEndDate = Null.NullDate
             }.GetNavigationUrl(HasManageBookingsRole() ? "Edit" : string.Empty);
+        }
+
+        /// <summary>
+        /// For a booking manager, the links that edit the booker (guest 0) or an attendee, and remove an attendee
+        /// </summary>
+        protected string EditLinks(int guestId)
+        {
+            if (!plcManageBooking.Visible)
+                return string.Empty;
+            string links = string.Format(" <a href=\"#\" onclick=\"EventPlannerBookingAdmin.edit(bookingAdminContext, {0}, {1}, reloadBooking); return false;\">{2}</a>",
+                booking.BookingId, guestId, Localization.GetString("lnkEdit", LocalResourceFile));
+            if (guestId > 0)
+                links += string.Format(" <a href=\"#\" onclick=\"EventPlannerBookingAdmin.deleteAttendee(bookingAdminContext, {0}, {1}, reloadBooking); return false;\">{2}</a>",
+                    booking.BookingId, guestId, Localization.GetString("lnkRemoveAttendee", LocalResourceFile));
+            return links;
         }
 
         /// <summary>

@@ -392,6 +392,12 @@ namespace DotNetNuke.Framework
             if (!string.IsNullOrEmpty(Description)) Header.Controls.Add(new HtmlMeta { Name = "description", Content = Description });
             if (!string.IsNullOrEmpty(KeyWords)) Header.Controls.Add(new HtmlMeta { Name = "keywords", Content = KeyWords });
         }
+
+        /// <summary>Renders without indenting: Mono's writer indents a multi-line text box's text, and each post back would keep the tab.</summary>
+        protected override HtmlTextWriter CreateHtmlTextWriter(TextWriter tw)
+        {
+            return new HtmlTextWriter(tw, string.Empty);
+        }
     }
 }
 

@@ -176,7 +176,9 @@ namespace EventPlannerModule.Tests.Jobs
             using (var admin = ModuleSetup.Admin())
             {
                 admin.Get("Default.aspx?tabid=1&mid=1&ctl=Module");
-                if (admin.Html.Contains("value=\"Install the sitemap provider\"")) admin.PostBack("btnInstallSiteMap");
+                // writing web.config restarts the site under Mono, which may cut this one answer short
+                if (admin.Html.Contains("value=\"Install the sitemap provider\""))
+                    try { admin.PostBack("btnInstallSiteMap"); } catch (AggregateException) { }
             }
             using (var visitor = new Browser())
             {
