@@ -382,7 +382,7 @@
 <asp:TextBox ID="txtSalesForceUsername" runat="server" />
 </td></tr>
 <tr><td><dnn:Label ID="lblSalesForcePassword" runat="server" ResourceKey="lblSalesForcePassword" ControlName="txtSalesForcePassword" /></td><td>
-<asp:TextBox ID="txtSalesForcePassword" runat="server" TextMode="Password" />
+<asp:TextBox ID="txtSalesForcePassword" runat="server" />
 </td></tr>
 <tr><td><dnn:Label ID="lblSalesForceSecurityToken" runat="server" ResourceKey="lblSalesForceSecurityToken" ControlName="txtSalesForceSecurityToken" /></td><td>
 <asp:TextBox ID="txtSalesForceSecurityToken" runat="server" />

@@ -121,12 +121,18 @@ namespace EventPlannerModule.Tests.Jobs
         public void AdministratorAddsAttractionsThatVisitorsListSearchFilterOpenAndDownload()
         {
             var cats = SetUpDesk();
+            int castle;
             using (var admin = ModuleSetup.Admin())
             {
                 SaveAttraction(admin, "Castle " + tag, cats[0], "51.5074", Png);
                 Assert.Contains("AttractionId=", admin.Address.Query);
+                castle = int.Parse(HttpUtility.ParseQueryString(admin.Address.Query)["AttractionId"]);
                 SaveAttraction(admin, "Garden " + tag, cats[1], "", null);
             }
+            InProcess.Request();
+            var tour = InProcess.SaveEvent(Module, "Castle Tour " + tag, DateTime.Today.AddDays(5), spaces: 12);
+            tour.AtractionsIdString = castle + "|";
+            EventController.InsertUpdateEvent(tour);
             using (var visitor = new Browser())
             {
                 visitor.Get($"Default.aspx?tabid={Tab}&PageId=ListAttractions");
@@ -146,6 +152,7 @@ namespace EventPlannerModule.Tests.Jobs
                 visitor.Get(HttpUtility.HtmlDecode(details));
                 Assert.Contains("Monday: 9:00 AM - 5:30 PM", visitor.Html);
                 Assert.Contains("id=\"attractionMap\"", visitor.Html);
+                Assert.Matches("Castle Tour " + tag + "</a>.*12 places left", visitor.Html);
                 string maps = Regex.Match(visitor.Html, "src=\"([^\"]*googlemaps/maps/api/js[^\"]*)\"").Groups[1].Value;
                 string image = Regex.Match(visitor.Html, "<img src='([^']*front\\.png)'").Groups[1].Value;
                 string pdf = Regex.Match(visitor.Html, "href='([^']*DownloadAttractionPdf\\.ashx[^']*)'").Groups[1].Value;

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Web;
@@ -196,12 +197,14 @@ namespace EventPlannerModule.Tests.Jobs
             new EventBooking { EventId = ev.EventId, ModuleId = 40, TabModuleId = 50, UserId = -1, EventStartDate = ev.EventStartDate, EventEndDate = ev.EventEndDate,
                 BillingAddressId = new UserAddress { FirstName = "First", Surname = "Comer", EmailAddress = "first@example.com" }.Save(), NumberOfPlaces = 1,
                 DateBookingMade = DateTime.Now, PaymentStatusId = (int)PaymentStatus.Paid, TotalCost = 10m }.Save();
+            var since = DateTime.UtcNow.AddSeconds(-1);
             using (var visitor = new Browser())
             {
                 Register(visitor, ev);
 
                 Assert.Contains("you are on its wait list", visitor.Html);
                 Assert.Equal("Ada", EventBooking.GetAllWaitListedBookingsForModule(40).Single(b => b.EventId == ev.EventId).BillingAddress.FirstName);
+                Assert.Contains(Site.MailsSince(since), m => m.Contains("To: admin@example.com") && m.Contains(ev.EventName + "</strong> (" + ev.FormatDate(ev.EventStartDate, CultureInfo.GetCultureInfo("en-US")) + " to "));
             }
         }
 

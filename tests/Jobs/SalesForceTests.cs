@@ -23,8 +23,12 @@ namespace EventPlannerModule.Tests.Jobs
         private static Event BookFreeEvent(string password, string surname)
         {
             using (var admin = ModuleSetup.Admin())
+            {
                 ModuleSetup.SaveSettings(admin, 41, 41, new Dictionary<string, string> { { "chkAllowAnonUsersToSignUpForEvent", "on" },
                     { "txtSalesForceUsername", "sales@example.com" }, { "txtSalesForcePassword", password }, { "txtSalesForceSecurityToken", "TOKEN" } });
+                // a later save that changes something else keeps the password the page was opened with
+                ModuleSetup.SaveSettings(admin, 41, 41, new Dictionary<string, string> { { "txtDescription", "Leads " + surname } });
+            }
             var ev = InProcess.SaveEvent(41, "Leads Day " + Guid.NewGuid().ToString("N").Substring(0, 6), DateTime.Today.AddDays(30));
             ev.IsFixedRate = true;
             ev.FixedRateCost = 0m;
