@@ -198,7 +198,8 @@ namespace EventPlannerModule
 
             if (!string.IsNullOrEmpty(txtLongitude.Text))
             {
-                model.Longitude = decimal.Parse(txtLongitude.Text, new CultureInfo("en-US"));
+                decimal longitude;
+                model.Longitude = decimal.TryParse(txtLongitude.Text, NumberStyles.Number, new CultureInfo("en-US"), out longitude) ? longitude : 0;
             }
             else
             {
@@ -207,7 +208,8 @@ namespace EventPlannerModule
 
             if (!string.IsNullOrEmpty(txtLatitude.Text))
             {
-                model.Latitude = decimal.Parse(txtLatitude.Text, new CultureInfo("en-US"));
+                decimal latitude;
+                model.Latitude = decimal.TryParse(txtLatitude.Text, NumberStyles.Number, new CultureInfo("en-US"), out latitude) ? latitude : 0;
             }
             else
             {
