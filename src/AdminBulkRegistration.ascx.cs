@@ -115,8 +115,10 @@ namespace EventPlannerModule
                             }
                            
                             // Save the uploaded file first so it can be parsed
-                            var saveTo = tempDirectory + @"\" + Path.GetFileName(fileUpload.FileName);
+                            var saveTo = Path.GetTempFileName();
                             fileUpload.SaveAs(saveTo);
+                            try
+                            {
 
                             RegistrationCSVImporter importer = new RegistrationCSVImporter();
                          
@@ -143,7 +145,11 @@ namespace EventPlannerModule
                             pnlResult.Controls.Add(new Literal { Text = message });
                             pnlResult.Visible = true;
 
-                            File.Delete(saveTo);
+                            }
+                            finally
+                            {
+                                File.Delete(saveTo);
+                            }
 
                         }
                     }
