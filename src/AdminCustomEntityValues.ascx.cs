@@ -91,7 +91,12 @@ namespace EventPlannerModule
                         return;
                     }
 
-                    entity.SortOrder = int.Parse(txtSortOrder.Text);
+                    int sortOrder;
+                    if (!int.TryParse(txtSortOrder.Text, out sortOrder))
+                    {
+                        return;
+                    }
+                    entity.SortOrder = sortOrder;
                     entity.DefaultSelected = chkDefaultSelected.Checked;
                     entity.EntityId = Entity.EntityId;
                     entity.EntityValue = txtEntityValue.Text;
