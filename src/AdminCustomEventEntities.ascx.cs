@@ -69,7 +69,11 @@ namespace EventPlannerModule
                         return;
                     }
 
-                    entity.SortOrder = int.Parse(txtSortOrder.Text);
+                    int sortOrder;
+                    if (int.TryParse(txtSortOrder.Text, out sortOrder))
+                    {
+                        entity.SortOrder = sortOrder;
+                    }
                     entity.ModuleId = ModuleId;
                     entity.EntityName = txtEntityName.Text;
                     entity.Save();
