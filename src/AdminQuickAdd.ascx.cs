@@ -302,12 +302,12 @@ namespace EventPlannerModule
                 case "additional":
                     EventBooking booking = EventBooking.GetUserBooking(int.Parse(ViewState["bookingId"].ToString()));
                     int previousCheck = BookingGuest.All().Where(x => x.bookingId == booking.BookingId).Count();
-                    if (previousCheck > 0)
+                    if (previousCheck > 0 && booking.PaymentStatusId == 1)
                     {
                         Response.Redirect(System.Web.HttpContext.Current.Request.Url.AbsoluteUri, true);
                     }
 
-                    foreach (RegistrationForm registrationForm in RegistrationForm)
+                    foreach (RegistrationForm registrationForm in RegistrationForm.Skip(previousCheck))
                     {
                         UserAddress us = registrationForm.GetUserAddress();
 
