@@ -78,7 +78,11 @@ namespace EventPlannerModule
                 }
             }
             if (!string.IsNullOrEmpty(navigation.SearchValue))
-                txtCustomerSurname.Text = InitialSearchName = System.Web.HttpUtility.UrlDecode(navigation.SearchValue);
+            {
+                InitialSearchName = System.Web.HttpUtility.UrlDecode(navigation.SearchValue);
+                if (!IsPostBack)
+                    txtCustomerSurname.Text = InitialSearchName;
+            }
 
             LoadPage(grdBookings.CurrentPageIndex);
         }
