@@ -321,6 +321,9 @@ namespace EventPlannerModule.Tests.Jobs
                 string reminder = Ajax(visitor, "sign_up_for_event", new Dictionary<string, string>
                     { { "email", "not-an-address" }, { "eventId", ev.EventId.ToString() }, { "dateInterval", "6" }, { "start", ev.EventStartDate.ToString("d", Us) } });
                 Assert.Equal("Please enter a valid email address.", reminder);
+                reminder = Ajax(visitor, "sign_up_for_event", new Dictionary<string, string>
+                    { { "email", "ann@example.com and more" }, { "eventId", ev.EventId.ToString() }, { "dateInterval", "6" }, { "start", ev.EventStartDate.ToString("d", Us) } });
+                Assert.Equal("Please enter a valid email address.", reminder);
             }
             InProcess.Request();
             Assert.DoesNotContain(EventReview.GetAllModuleReviews(Module), r => r.Review == "No stars " + tag);

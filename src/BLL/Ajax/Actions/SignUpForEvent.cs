@@ -36,7 +36,8 @@ namespace EventPlannerModule.BLL.Ajax.Actions
             if (context.Request["start"] != null) DateTime.TryParse(context.Request["start"].ToString(), cultureInfo, DateTimeStyles.AssumeLocal, out selectedDate);
 
             DateTime finishDate = DateTime.Now;
-            if (context.Request["end"] != null) DateTime.TryParse(context.Request["end"].ToString(), cultureInfo, DateTimeStyles.AssumeLocal, out finishDate);
+            DateTime parsedFinishDate;
+            if (context.Request["end"] != null && DateTime.TryParse(context.Request["end"].ToString(), cultureInfo, DateTimeStyles.AssumeLocal, out parsedFinishDate)) finishDate = parsedFinishDate;
 
             //Check to see if the users email is valid
             Event eventToSignUpTo = Valid(emailAddress, eventId);
@@ -105,7 +106,7 @@ namespace EventPlannerModule.BLL.Ajax.Actions
 
         private Event Valid(string emailAddress, int eventId)
         {
-            Regex regexExpression = new Regex(@"\w+([-+.']\w+)*@\w+([-.]\w+)*\.\w+([-.]\w+)*");
+            Regex regexExpression = new Regex(@"\A\w+([-+.']\w+)*@\w+([-.]\w+)*\.\w+([-.]\w+)*\z");
             Event eventDetail = EventController.GetEventByEventId(eventId, true);
             if (regexExpression.IsMatch(emailAddress) && eventDetail != null)
                 return eventDetail;
