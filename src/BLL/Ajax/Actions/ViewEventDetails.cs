@@ -338,7 +338,9 @@ namespace EventPlannerModule.BLL.Ajax.Actions {
                                         HttpContext.Current.Request.ApplicationPath.ToLower(),
                                         HttpContext.Current.Request.Url.AbsoluteUri.ToLower().IndexOf(
                                             HttpContext.Current.Request.Url.Authority.ToLower()) + HttpContext.Current.Request.Url.Authority.Length) + HttpContext.Current.Request.ApplicationPath.Length);
-                                theImageUrl = $"{currentServerPath}/{theImageUrl}";
+                                theImageUrl = theImageUrl.StartsWith("/")
+                                    ? HttpContext.Current.Request.Url.GetLeftPart(UriPartial.Authority) + theImageUrl
+                                    : $"{currentServerPath}/{theImageUrl}";
                             }
                         }
 
