@@ -25,6 +25,7 @@ namespace EventPlannerModule.BLL.Ajax.Actions.admin{
                     var bookingObject = EventBooking.GetUserBooking(bookingId);
 
                     var answersList = JsonConvert.DeserializeObject<List<SignUpQuestionDto>>(context.Request["answers"]);
+                    var newSubTotal = decimal.Parse(context.Request["Subtotal"], CurrentCultureInfo);
 
                     // Get the relevant answers.
                     var questions = bookingObject.Event.SignUpQuestions(true, true);
@@ -43,6 +44,7 @@ namespace EventPlannerModule.BLL.Ajax.Actions.admin{
                     else {
                         // Get all valid booking-specific valid questions.
                         questions = questions.Where(x => x.AskQuestionToId == 0 || x.AskQuestionToId == 1).ToList();
+                        bookingObject.UserSignUpAnswers = EventController.SerializeObject(ParseSignUpQuestions(questions, answersList));
                         address = bookingObject.BillingAddress;
 
                     }
@@ -63,16 +65,9 @@ namespace EventPlannerModule.BLL.Ajax.Actions.admin{
                     address.MobileNumber = context.Request["mobile"];
                     address.Save();
 
-                    var newSubTotal = decimal.Parse(context.Request["Subtotal"], CurrentCultureInfo);
-
                     if (newSubTotal != bookingObject.TotalCost) {
                         bookingObject.TotalCost = newSubTotal;
                         bookingObject.Tax = TaxVatController.CalculateBookingVatOrTax(bookingObject, EventPlannerSettings, bookingObject.ModuleId);
-                    }
-
-                    if (guestId < 1)
-                    {
-                        bookingObject.UserSignUpAnswers = EventController.SerializeObject(ParseSignUpQuestions(questions, answersList));
                     }
 
                     bookingObject.Save();
@@ -81,8 +76,9 @@ namespace EventPlannerModule.BLL.Ajax.Actions.admin{
                     // Log this change.
                     EventBooking.StoreCheckoutLoggingMessage(bookingObject.BookingId, string.Format("Booking updated by: {0} on {1}",CurrentUser(int.Parse(context.Request["portalId"])).Username, DateTime.Now));
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    DotNetNuke.Services.Exceptions.Exceptions.LogException(ex);
                     returnValue = false;
                 }
 
