@@ -37,7 +37,7 @@ namespace EventPlannerModule.BLL.Ajax.Actions.admin {
 
         private bool SaveAttractionAttributes(int portalId, int parentId, IList<AdminLoadCustomAttributes.GenericAttributeDto> attrs) {
             bool success = true;
-            var target = Attraction.SingleOrDefault(a => a.AttractionId == parentId);
+            var target = Attraction.SingleOrDefault(a => a.AttractionId == parentId && a.PortalId == portalId);
 
             foreach (var attr in attrs) {
                 try {
