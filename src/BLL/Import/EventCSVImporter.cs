@@ -95,6 +95,8 @@ namespace EventPlannerModule.BLL.Import
 					// line the record used.
 					while (lineNumber < lines.Count())
 					{
+						if (tempLine.Length > 0)
+							tempLine.Append(Environment.NewLine);
 						tempLine.Append(lines[lineNumber]);
 						try
 						{
