@@ -251,6 +251,13 @@ namespace EventPlannerModule.Tests.Jobs
                 var mails = Site.MailsSince(since);
                 foreach (var name in new[] { "Ann", "Ben", "Cal" })
                     Assert.Contains(mails, m => m.Contains("To: " + Email(name)));
+
+                // a line the parser can't read is reported, and the lines after it are still imported
+                admin.Get(Page("AdminBulkRegistration"));
+                csv = $"firstname,lastname,email,city\r\n\"Dan\" X,Of{tag},{Email("Dan")},Leeds\r\nEve,Of{tag},{Email("Eve")},Leeds\r\n";
+                admin.PostBack("$target:lnkUpload", new Dictionary<string, string> { { "ddlSelectEvent", Option(admin.Html, bulk) } }, "fileUpload", "people.csv", Encoding.UTF8.GetBytes(csv));
+                Assert.Contains("Line 2:", admin.Html);
+                Assert.Contains(EventBooking.GetAllBookingsForEventIncCancelled(bulk.EventId), b => b.BillingAddress.FirstName == "Eve");
             }
         }
 

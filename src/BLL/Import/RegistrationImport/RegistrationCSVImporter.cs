@@ -85,6 +85,8 @@ namespace EventPlannerModule.BLL.Import.RegistrationImport
 					// and an unclosed quote pulls in the next line.
 					while (lineNumber < lines.Count())
 					{
+						if (tempLine.Length > 0)
+							tempLine.Append(Environment.NewLine);
 						tempLine.Append(lines[lineNumber]);
 						try
 						{
@@ -124,9 +126,10 @@ namespace EventPlannerModule.BLL.Import.RegistrationImport
 
 					lineNumber++;
 				}
-				catch
+				catch (Exception ex)
 				{
-					//nom nom nom nom nom
+					errors.Add(string.Format(DotNetNuke.Services.Localization.Localization.GetString("ProductImport_Error", SharedResourceFile), (lineNumber + 1), ex.Message));
+					lineNumber++;
 				}
 			}
 			// Runs after all rows, whether or not any of them failed.
