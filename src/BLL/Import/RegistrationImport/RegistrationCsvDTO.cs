@@ -35,24 +35,24 @@ namespace EventPlannerModule.BLL.Import.RegistrationImport
 						// declared here is a string, so values take the default branch.
 						case "Decimal":
 							decimal decValue = new Decimal();
-							Decimal.TryParse(rowData[mapping.CsvColumnIndex], out decValue);
+							Decimal.TryParse(columnValue, out decValue);
 							finalColumnValue = decValue;
 							break;
 						case "Int32":
 							int intValue = 0;
-							Int32.TryParse(rowData[mapping.CsvColumnIndex], out intValue);
+							Int32.TryParse(columnValue, out intValue);
 							finalColumnValue = intValue;
 							break;
 						case "DateTime":
 							var dateValue = DateTime.Now;
-							DateTime.TryParse(rowData[mapping.CsvColumnIndex], out dateValue);
+							DateTime.TryParse(columnValue, out dateValue);
 							finalColumnValue = dateValue;
 							break;
 						// True when the cell starts with 1, y or t in any case, so Yes, TRUE and 1
 						// are true, while no or a blank cell is false.
 						case "Boolean":
 							//allow multiple variations on the theme
-							var bvalue = rowData[mapping.CsvColumnIndex].ToLower();
+							var bvalue = columnValue.ToLower();
 							if (bvalue.StartsWith("1") | bvalue.StartsWith("y") | bvalue.StartsWith("t"))
 							{
 								finalColumnValue = true;
@@ -64,7 +64,7 @@ namespace EventPlannerModule.BLL.Import.RegistrationImport
 							break;
 						case "String":
 						default:
-							finalColumnValue = rowData[mapping.CsvColumnIndex];
+							finalColumnValue = columnValue;
 							break;
 
 					}
