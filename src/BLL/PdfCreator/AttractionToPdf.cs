@@ -75,7 +75,7 @@ namespace EventPlannerModule.BLL.PdfCreator
                 var ratio = Convert.ToDouble(250) / image.Width;
                 imageWidth = Convert.ToInt16(image.Width * ratio);
                 imageHeight = Convert.ToInt16(image.Height * ratio);
-                var img = XImage.FromFile(fullImagePath);
+                using (var img = XImage.FromFile(fullImagePath))
                 gfx.DrawImage(img, 40, 10, imageWidth, imageHeight);
             }
 
@@ -144,7 +144,7 @@ namespace EventPlannerModule.BLL.PdfCreator
                         var ratio = Convert.ToDouble(75) / image.Width;
                         var width2 = Convert.ToInt16(image.Width * ratio);
                         var height2 = Convert.ToInt16(image.Height * ratio);
-                        var img = XImage.FromFile(fullImageUrl);
+                        using (var img = XImage.FromFile(fullImageUrl))
                         gfx.DrawImage(img, eventLeft, imageHeight + 100, width2, height2);
                         eventLeft += 140;
                     }
