@@ -102,21 +102,23 @@ namespace EventPlannerModule.BLL.PdfCreator
                         {
                             gfx.DrawRectangle(XBrushes.White, rect);
                             tf.Alignment = XParagraphAlignment.Left;
-                            var img = XImage.FromFile(filePath);
-                            System.Drawing.Image image = System.Drawing.Image.FromFile(filePath);
-                            iconHeight = image.Height;
-                            imageLeft += image.Width;
+                            using (var img = XImage.FromFile(filePath))
+                            using (System.Drawing.Image image = System.Drawing.Image.FromFile(filePath))
+                            {
+                                iconHeight = image.Height;
+                                imageLeft += image.Width;
 
-                            if (string.IsNullOrEmpty(Settings.CertificatePdfHeaderText))
-                            {
-                                double pageCenter = (double)page.Width / 2;
-                                double imageCenter = image.Width / 2;
-                                double currentcenter = pageCenter - imageCenter;
-                                gfx.DrawImage(img, int.Parse(currentcenter.ToString()), 10);
-                            }
-                            else
-                            {
-                                gfx.DrawImage(img, 40, 10);
+                                if (string.IsNullOrEmpty(Settings.CertificatePdfHeaderText))
+                                {
+                                    double pageCenter = (double)page.Width / 2;
+                                    double imageCenter = image.Width / 2;
+                                    double currentcenter = pageCenter - imageCenter;
+                                    gfx.DrawImage(img, int.Parse(currentcenter.ToString()), 10);
+                                }
+                                else
+                                {
+                                    gfx.DrawImage(img, 40, 10);
+                                }
                             }
                         }
 
