@@ -151,13 +151,16 @@ namespace EventPlannerModule.BLL.PdfCreator
                         {
                             gfx.DrawRectangle(XBrushes.White, rect);
                             tf.Alignment = XParagraphAlignment.Left;
-                            var paymentSuccessIcon = XImage.FromFile(bookingPdfIconPath);
-                            // Left position in point
-                            gfx.DrawImage(paymentSuccessIcon, 40, 10);
-                            var logo = Image.FromFile(bookingPdfIconPath);
-
-                            pdfImageHeight = logo.Height;
-                            pdfImageWidth += logo.Width;
+                            using (var paymentSuccessIcon = XImage.FromFile(bookingPdfIconPath))
+                            {
+                                // Left position in point
+                                gfx.DrawImage(paymentSuccessIcon, 40, 10);
+                            }
+                            using (var logo = Image.FromFile(bookingPdfIconPath))
+                            {
+                                pdfImageHeight = logo.Height;
+                                pdfImageWidth += logo.Width;
+                            }
                         }
                     }
                     catch
