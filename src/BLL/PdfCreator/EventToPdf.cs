@@ -107,6 +107,7 @@ namespace EventPlannerModule.BLL.PdfCreator
 
                     // Draw the image
                     gfx.DrawImage(eventphotoImage, 40, 30, x, mainimageheight);
+                    eventphotoImage.Dispose();
                 }
 
                 mainimageheight += 30;
@@ -152,6 +153,7 @@ namespace EventPlannerModule.BLL.PdfCreator
 
                             // Draw the image
                             gfx.DrawImage(eventphotoImage, imagex, mainimageheight, width, height);
+                            eventphotoImage.Dispose();
 
                             imagex += 80;
 
