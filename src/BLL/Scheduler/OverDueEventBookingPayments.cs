@@ -124,7 +124,7 @@ namespace EventPlannerModule.BLL.Scheduler
                     solvProfileItem.AttachToEvent = "None"; //need to do this setting if you want to use scheduler to run scheduler items
                     //at certain times etc - none = run asap. Read only property in DNN 4.5.3
                     solvProfileItem.CatchUpEnabled = false;
-                    solvProfileItem.Enabled = true;
+                    solvProfileItem.Enabled = enabled;
                     solvProfileItem.ObjectDependencies = "";
                     solvProfileItem.Servers = ""; //empty string is run on all servers, but not visible in DNN4.5.3?
                     int Id = scheduler.AddSchedule(solvProfileItem);
