@@ -139,14 +139,17 @@ namespace EventPlannerModule.BLL.SendEmails
                         smsData.EventBooking = booking;
                         smsData.EventSettings = settings;
                         smsData.UserPositionId = 0;
+                        smsData.FirstName = null;
+                        smsData.LastName = null;
                         SmsController.SendSms(booking, settings, TemplateController.ParseTemplate(smstemplate, null, ProcessSmsToken, (ExpandoObject)smsData).RenderToHtmlString());
                     }
                 }
                 return true;
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Exceptions.LogException(ex);
                 return false;
             }
         }
@@ -263,14 +266,16 @@ namespace EventPlannerModule.BLL.SendEmails
                         smsData.EventBooking = booking;
                         smsData.EventSettings = settings;
                         smsData.UserPositionId = 0;
+                        smsData.FirstName = null;
+                        smsData.LastName = null;
                         SmsController.SendSms(booking, settings, TemplateController.ParseTemplate(smstemplate, null, ProcessSmsToken, (ExpandoObject)smsData).RenderToHtmlString());
                     }
                 }
                 return true;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                Exceptions.LogException(ex);
                 return false;
             }
         }
