@@ -35,6 +35,8 @@ namespace EventPlannerModule.BLL.SendEmails
                     EventBooking.GetAllBookingsForModule(moduleId).Where(x => !x.SentOverDuePaymentRemindEmail && x.PaymentStatusId == paymentstatus).ToList();
                 foreach (var eventBooking in bookings)
                 {
+                    try
+                    {
                     var timetillevent = eventBooking.EventStartDate.Subtract(timenow);
                     if (timetillevent.TotalHours < settings.HoursBeforeEventStartNotifyOverDue && eventBooking.EventStartDate > timenow)
                     {
@@ -72,11 +74,16 @@ namespace EventPlannerModule.BLL.SendEmails
                             }
                         }
                     }
+                    }
+                    catch (Exception ex)
+                    {
+                        Exceptions.LogException(ex);
+                    }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-               
+                Exceptions.LogException(ex);
             }
         }
 
@@ -90,6 +97,8 @@ namespace EventPlannerModule.BLL.SendEmails
 
                 foreach (var eventBooking in EventBooking.GetAllBookingsForModule(moduleId).Where(x => !x.SentRemindEmail).ToList())
                 {
+                    try
+                    {
                     var timetillevent = eventBooking.EventStartDate.Subtract(timenow);
                     if (timetillevent.TotalHours < settings.HoursBeforeEventStarts && eventBooking.EventStartDate > timenow)
                     {
@@ -115,11 +124,16 @@ namespace EventPlannerModule.BLL.SendEmails
                             }
                         }
                     }
+                    }
+                    catch (Exception ex)
+                    {
+                        Exceptions.LogException(ex);
+                    }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-               
+                Exceptions.LogException(ex);
             }
         }
     }
