@@ -140,13 +140,14 @@ namespace EventPlannerModule.BLL.SendEmails
 
                 using (SmtpClient smtpClient = EventSettings.GetPortalSMTPServer())
                 {
-                    MailMessage mm = new MailMessage(settings.AdminEmailAddress, guest.Address.EmailAddress, subject,  replaceAdminMessage);
-                    mm.IsBodyHtml = true;
-                    BookingToCertificate bookingToCert = new BookingToCertificate(guest, settings);
-                    mm.Attachments.Add(new Attachment(bookingToCert.CreateCertificatePDF(), "User_certificate.pdf", "application/pdf"));
+                    using (MailMessage mm = new MailMessage(settings.AdminEmailAddress, guest.Address.EmailAddress, subject,  replaceAdminMessage))
+                    {
+                        mm.IsBodyHtml = true;
+                        BookingToCertificate bookingToCert = new BookingToCertificate(guest, settings);
+                        mm.Attachments.Add(new Attachment(bookingToCert.CreateCertificatePDF(), "User_certificate.pdf", "application/pdf"));
 
-                   smtpClient.Send(mm);
-                   mm.Dispose();
+                       smtpClient.Send(mm);
+                    }
                 }
                 return true;
             }
