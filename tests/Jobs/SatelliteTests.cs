@@ -151,7 +151,7 @@ namespace EventPlannerModule.Tests.Jobs
             {
                 var seen = new List<string>();
                 visitor.Get("Default.aspx?tabid=5");
-                int pages = Regex.Matches(visitor.Html, "<a href=\"\\?tabid=5&page=\\d+\">").Count + 1;
+                int pages = Regex.Matches(visitor.Html, "<a href=\"\\?tabid=5&amp;page=\\d+\">").Count + 1;
                 Assert.True(pages >= 2);
                 for (int page = 0; page < pages; page++)
                 {

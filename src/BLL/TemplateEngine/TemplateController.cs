@@ -213,7 +213,7 @@ namespace EventPlannerModule.BLL.TemplateEngine
 				StringWriter sw = new StringWriter();
 				
 				engine.Render<object>(sw, modelData);
-				return new LiteralControl(System.Web.HttpUtility.HtmlDecode(sw.ToString()));
+				return new LiteralControl(sw.ToString());
 			}
 			catch (Exception ex)
 			{
