@@ -123,7 +123,7 @@ namespace EventPlannerModule
                 lblTotalNumberOfBookings.Text = totalSales.ToString();
                 lblTotalBookingAmount.Text = totalSalesAmount.ToString("C", EventPlannerSettings.LocalFormat);
 
-                numDays = calStartDate.SelectedDate.Value.Subtract(calEndDate.SelectedDate.Value).Days;
+                numDays = calStartDate.SelectedDate.Value.Subtract(calEndDate.SelectedDate.Value).Days + 1;
                 decimal averageSalesAmount = totalSalesAmount / numDays;
                 lblAverageSalesPerDay.Text = averageSalesAmount.ToString("C", EventPlannerSettings.LocalFormat);
 
