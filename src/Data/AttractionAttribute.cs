@@ -470,12 +470,12 @@ namespace EventPlannerModule.Data {
 
 	public override string ToString()
 	{
-		return Name.ToString();
+		return Name ?? string.Empty;
 	}
 
 	public string DescriptorValue()
 	{
-	    return Name.ToString();
+	    return Name ?? string.Empty;
 	}
 
 	public string DescriptorColumn()
