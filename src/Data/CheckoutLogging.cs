@@ -106,7 +106,7 @@ namespace EventPlannerModule.Data{
         /// <example>
         ///   Widget item = new Widget(x=>x.Name=="bob");
         /// </example>
-        public CheckoutLogging(Expression<Func<CheckoutLogging, bool>> expression):this(){SetIsLoaded(_repo.Load(this, expression));}
+        public CheckoutLogging(Expression<Func<CheckoutLogging, bool>> expression):this(){bool loaded = _repo.Load(this, expression); SetIsLoaded(loaded); SetIsNew(!loaded);}
 
 
         #region Factory Methods
@@ -145,6 +145,8 @@ namespace EventPlannerModule.Data{
             CheckoutLogging single = null;
             if(results.Count()>0){
                 single = results.ToList()[0];
+                single.SetIsLoaded(true);
+                single.SetIsNew(false);
             }
                 
             return single;
@@ -204,7 +206,7 @@ namespace EventPlannerModule.Data{
         }
 
          public override string ToString() {
-            return this.logMessage.ToString();
+            return this.logMessage ?? string.Empty;
         }
     
         public override bool Equals(object obj) {
@@ -223,7 +225,7 @@ namespace EventPlannerModule.Data{
         #region Descriptors
 
         public string DescriptorValue() {
-            return this.logMessage.ToString();
+            return this.logMessage ?? string.Empty;
         }
 
         public string DescriptorColumn() {
