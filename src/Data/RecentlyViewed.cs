@@ -204,6 +204,8 @@ namespace EventPlannerModule.Data
             RecentlyViewed single = null;
             if(results.Count() > 0){
                 single = results.ToList<RecentlyViewed>()[0];
+                single.SetIsLoaded(true);
+                single.SetIsNew(false);
             }
             return single;
         }
@@ -275,7 +277,7 @@ namespace EventPlannerModule.Data
         }
         public override bool Equals(object obj)
         {
-            if(obj.GetType()==typeof(RecentlyViewed))
+            if(obj!=null && obj.GetType()==typeof(RecentlyViewed))
             {
                 RecentlyViewed compare = (RecentlyViewed)obj;
                 return object.Equals(compare.KeyValue(), this.KeyValue());
@@ -549,6 +551,8 @@ namespace EventPlannerModule.Data
                 catch
                 {
                     SetIsLoaded(false);
+                    if(closeReader)
+                        rdr.Dispose();
                     throw;
                 }
              }
