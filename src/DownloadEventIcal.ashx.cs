@@ -29,8 +29,15 @@ namespace EventPlannerModule
                 context.Response.Flush();
                 context.Response.End();
             }
+            catch (System.Threading.ThreadAbortException)
+            {
+                throw;
+            }
             catch
             {
+                context.Response.Clear();
+                context.Response.ClearHeaders();
+                context.Response.StatusCode = 400;
             }
         }
         
