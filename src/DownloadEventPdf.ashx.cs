@@ -29,8 +29,15 @@ namespace EventPlannerModule
                     context.Response.End();
                 }
             }
+            catch (System.Threading.ThreadAbortException)
+            {
+                throw;
+            }
             catch
-            {}
+            {
+                context.Response.Clear();
+                context.Response.StatusCode = 500;
+            }
         }
 
         public bool IsReusable {
