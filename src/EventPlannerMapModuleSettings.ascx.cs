@@ -109,7 +109,13 @@ namespace EventPlannerModule
                 eventMapSettings.PageIdOfEventsCalendar = int.Parse(ddlEventsPage.SelectedItem.Value);
 
             eventMapSettings.MapDisplayType = ddlDisplayType.SelectedItem.Text;
-            eventMapSettings.MapHeight = int.Parse(txtMapHeight.Text);
+            int mapHeight;
+            if (!int.TryParse(txtMapHeight.Text, out mapHeight))
+            {
+                EventMap savedSettings = EventMap.GetEventMapSettingsByTabModuleId(TabModuleId);
+                mapHeight = savedSettings != null ? savedSettings.MapHeight : 300;
+            }
+            eventMapSettings.MapHeight = mapHeight;
             eventMapSettings.Template = ddlMapTemplate.SelectedItem.Text;
             eventMapSettings.HideLocationSideBar = chkHideLocationSideBar.Checked;
             eventMapSettings.CenterMapOnUsersLocation = chkCenterMapOnUsersLocation.Checked;
