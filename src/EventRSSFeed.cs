@@ -32,7 +32,7 @@ namespace EventPlannerModule
                 int portalId = moduleInfo != null ? moduleInfo.PortalID : -1; //just to be sure that only this portal's events are picked up
 
                 int tabid = -1;
-                Int32.TryParse(context.Request["tabid"].ToString(), out tabid);
+                Int32.TryParse(context.Request["tabid"], out tabid);
 
                 EventSettings eventSettings = EventController.GetEventSettingsByTabModuleId(tabModuleId);
 
@@ -103,7 +103,7 @@ namespace EventPlannerModule
                             if (thisEvening.HasValue)
                             {
                                 // skip all events that finish later thant the set end date
-                                if (e.EventEndDate >= thisEvening.Value)
+                                if (e.EventEndDate >= thisEvening.Value.AddDays(1))
                                     continue;
                             }
 
