@@ -882,7 +882,7 @@ namespace EventPlannerModule.Model
                 }
 
                 attribute.AttributeName = "EVENT_FIXED_FEE";
-                attribute.AttributeValue = value.ToString();
+                attribute.AttributeValue = value.ToString(CultureInfo.CreateSpecificCulture("en-US"));
                 attribute.EventId = this.EventId;
                 attribute.Save();
             }
@@ -2614,7 +2614,7 @@ namespace EventPlannerModule.Model
 
                 if (portalStartTime > dateSaleStarts && portalStartTime < dateSaleEnds)
                 {
-                    this.currentEarlyBird = earlyBird;
+                    this.currentEarlyBird = EarlyBirdDiscount.All().First(x => x.Id == earlyBird.Id);
                     this.currentEarlyBird.WindowCloses = dateSaleEnds;
 
                     return this.currentEarlyBird;
