@@ -920,7 +920,7 @@ namespace EventPlannerModule.Model
             {
                 htmlTr = new HtmlTableRow();
                 int cellCounter = 0;
-                foreach (var element in row.Split(','))
+                foreach (var element in SplitCsvRow(row))
                 {
                     string content = element;
 
@@ -951,6 +951,27 @@ namespace EventPlannerModule.Model
                 htmlTable.RenderControl(new HtmlTextWriter(sw));
                 return sw.ToString();
             }
+        }
+
+        private static List<string> SplitCsvRow(string row)
+        {
+            var cells = new List<string>();
+            var current = new StringBuilder();
+            bool inQuotes = false;
+            foreach (var c in row)
+            {
+                if (c == '"')
+                    inQuotes = !inQuotes;
+                if (c == ',' && !inQuotes)
+                {
+                    cells.Add(current.ToString());
+                    current.Length = 0;
+                }
+                else
+                    current.Append(c);
+            }
+            cells.Add(current.ToString());
+            return cells;
         }
 
         private HtmlTableCell CreateTableCell(string content, bool isHeader)
