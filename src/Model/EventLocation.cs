@@ -166,7 +166,7 @@ namespace EventPlannerModule.Model
                 return new List<MapDto>();
             }
 
-            var parentMenuId = EventCategory.GetAllModuleCategories(eventData.ModuleId, true, true, false).Where(x => x.CategoryName == "Accommodation").SingleOrDefault().CategoryId;
+            var parentMenu = EventCategory.GetAllModuleCategories(eventData.ModuleId, true, true, false).Where(x => x.CategoryName == "Accommodation").SingleOrDefault();
 
             var cordinates = new SiteSqlServerDB().usp_EventPlanner_Attraction_RadiusSearch();
             var closestAttractions = InitStoredProcedure(cordinates, eventData.EventLocations.First().Longitude, eventData.EventLocations.First().Latitude, 900, eventData.ModuleId).ExecuteReader().ToList<Attraction>();
@@ -174,7 +174,7 @@ namespace EventPlannerModule.Model
             foreach (var attraction in closestAttractions)
             {
                 //Seperate the results into two arrays
-                if (attraction.IsAttractionAssignedToCategory(parentMenuId))
+                if (parentMenu != null && attraction.IsAttractionAssignedToCategory(parentMenu.CategoryId))
                     attractionsAccomodations.Add(attraction);
                 else
                     attractionsNotDefined.Add(attraction);
@@ -225,7 +225,8 @@ namespace EventPlannerModule.Model
             int? accomodationId = null;
             var accomaition = Attraction.SingleOrDefault(x => x.AttractionId == attractionId);
             var isAccomodation = accomaition.Categories != null ? accomaition.Categories.SingleOrDefault(x => x.categoryName == "Accommodation") != null : false;
-            var accomodationsCategory = EventCategory.GetCategoryByCategoryId(moduleId, EventCategory.GetAllModuleCategories(moduleId, false, true, false).Where(x => x.CategoryName == "Accommodation").SingleOrDefault().CategoryId);
+            var accomodationsCategoryItem = EventCategory.GetAllModuleCategories(moduleId, false, true, false).Where(x => x.CategoryName == "Accommodation").SingleOrDefault();
+            var accomodationsCategory = accomodationsCategoryItem != null ? EventCategory.GetCategoryByCategoryId(moduleId, accomodationsCategoryItem.CategoryId) : null;
             if (accomodationsCategory != null)
                 accomodationId = accomodationsCategory.CategoryId;
 
@@ -297,7 +298,7 @@ namespace EventPlannerModule.Model
                 };
                 result.Add(new MapDto()
                 {
-                    IsAccomadation = isAccomodation,
+                    IsAccomadation = accomodationId.HasValue && eventData.EventIsAssignedToCategory(accomodationId.Value),
                     IsEvent = true,
                     Name = eventData.EventName,
                     Longitude = eventData.EventLocations.First().Longitude.ToString(),
@@ -310,12 +311,12 @@ namespace EventPlannerModule.Model
             foreach (var attraction in attractions.Take(5).ToList())
             {
                 var bullet = "http://maps.google.com/mapfiles/ms/icons/green-dot.png";
-                if (isAccomodation)
+                if (!isAccomodation)
                     bullet = "http://maps.google.com/mapfiles/ms/icons/red-dot.png";
 
                 result.Add(new MapDto()
                 {
-                    IsAccomadation = isAccomodation,
+                    IsAccomadation = !isAccomodation,
                     IsEvent = false,
                     Latitude = attraction.Latitude.Value.ToString(),
                     Longitude = attraction.Longitude.Value.ToString(),
@@ -384,6 +385,8 @@ namespace EventPlannerModule.Model
             {
                 EventLocation tempLocation = new EventLocation();
                 tempLocation = GetLocation(currentLocationId.Value, true);
+                if (tempLocation == null)
+                    break;
                 currentLocationId = tempLocation.ParentId;
                 retval.Add(tempLocation.LocationId);
             }
