@@ -169,7 +169,13 @@ namespace EventPlannerModule
             settings.AcceptPineApplePaymentsTransax = ddlPaymentGateways.SelectedItem.Text == "PineApplePaymentsTransax";
 
 
-            settings.OnlineBookingSurcharge = decimal.Parse(txtOnlineSurcharge.Text);
+            decimal onlineSurcharge;
+            if (!decimal.TryParse(txtOnlineSurcharge.Text, out onlineSurcharge))
+            {
+                lblUpdated.Text = "Online surcharge must be a number";
+                return;
+            }
+            settings.OnlineBookingSurcharge = onlineSurcharge;
             if (chkRoles.SelectedIndex > -1)
             {
                 settings.OfflinePaymentRoles = chkRoles.Items.Cast<ListItem>().Where(l => l.Selected).Select(l => l.Text).ToList();
