@@ -87,9 +87,11 @@ namespace EventPlannerModule.Providers.Checkout.EwayDirectPayments
 
             try
             {
-                Stream os = webrequest.GetRequestStream();
-                os.Write(bytes, 0, bytes.Length);
-                os.Close();
+                using (Stream os = webrequest.GetRequestStream())
+                {
+                    os.Write(bytes, 0, bytes.Length);
+                    os.Close();
+                }
             }
             catch 
             {
@@ -104,7 +106,7 @@ namespace EventPlannerModule.Providers.Checkout.EwayDirectPayments
             }
             catch (WebException webExcept)
             {
-                if (webResponse == null)
+                if (webExcept.Response == null)
                     return false;
                 webResponse = (HttpWebResponse) webExcept.Response;
                 StreamReader sr1 = null;
