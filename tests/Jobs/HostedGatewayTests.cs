@@ -125,9 +125,17 @@ namespace EventPlannerModule.Tests.Jobs
             AssertUnpaid(booking, "pxpay", before, "\"AmountInput\":\"12.50\"", "\"MerchantReference\":\"" + booking.BookingId + "\"", "Start to handle callback.");
 
             booking = NewBooking(out settings);
-            PageRequest.Start("tabid=1&GatewayExit=success&Provider=PaymentExpressPxPay&bookingId=" + booking.BookingId + "&result=token1");
-            using (GatewayResponder.Answer("pxpay", path => "<Response valid=\"1\"><Success>1</Success><ResponseText>APPROVED</ResponseText></Response>"))
+            var other = NewBooking(out settings);
+            string approved = "<Response valid=\"1\"><Success>1</Success><MerchantReference>" + booking.BookingId + "</MerchantReference><ResponseText>APPROVED</ResponseText></Response>";
+            using (GatewayResponder.Answer("pxpay", path => approved))
+            {
+                // the token of one paid booking brought back with another booking's id pays only its own
+                PageRequest.Start("tabid=1&GatewayExit=success&Provider=PaymentExpressPxPay&bookingId=" + other.BookingId + "&result=token1");
+                PaymentExpressPxPayController.HandleCallBack(other, settings);
+                PageRequest.Start("tabid=1&GatewayExit=success&Provider=PaymentExpressPxPay&bookingId=" + booking.BookingId + "&result=token1");
                 PaymentExpressPxPayController.HandleCallBack(booking, settings);
+            }
+            Assert.Equal(PaymentStatus.ErrorOccurred, EventBooking.GetUserBooking(other.BookingId).PaymentStatusName);
             Assert.Equal(PaymentStatus.Paid, EventBooking.GetUserBooking(booking.BookingId).PaymentStatusName);
         }
 

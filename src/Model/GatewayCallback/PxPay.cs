@@ -81,9 +81,11 @@ namespace EventPlannerModule.Model.GatewayCallback
             XElement response = XElement.Parse(xml);
             valid = (string)response.Attribute("valid");
             Success = (string)response.Element("Success");
+            MerchantReference = (string)response.Element("MerchantReference");
         }
 
         public string valid { get; set; }
         public string Success { get; set; }
+        public string MerchantReference { get; set; }
     }
 }

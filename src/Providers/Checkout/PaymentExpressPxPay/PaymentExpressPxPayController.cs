@@ -32,9 +32,9 @@ namespace EventPlannerModule.Providers.Checkout.PaymentExpressPxPay
                 EventBooking.StoreCheckoutLoggingMessage(booking.BookingId, HttpContext.Current.Request["result"]);
                 ResponseOutput res = pxPay.ProcessResponse(HttpContext.Current.Request["result"]);
 
-                // Both flags must be exactly the string "1"; any other value, including null,
-                // marks the booking as failed.
-                if (res.valid == "1" && res.Success == "1")
+                // Both flags must be exactly the string "1" and the merchant reference this booking's id;
+                // any other value, including null, marks the booking as failed.
+                if (res.valid == "1" && res.Success == "1" && res.MerchantReference == booking.BookingId.ToString())
                 {
                     booking.PaymentStatusId = (int)EventPlannerModule.Model.SignUpToEvent.PaymentStatus.Paid;
                 }
