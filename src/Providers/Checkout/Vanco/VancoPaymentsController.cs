@@ -172,12 +172,18 @@ namespace EventPlannerModule.Providers.Checkout.Vanco
                     {
                         //result of response.
                         fullJsonError = sr.ReadToEnd();
-                        dynamic item = JsonConvert.DeserializeObject(fullJsonError);
-                        if (item.message != null && item.message.ToString() != "")
+                        try
                         {
-                            string message = item.message.ToString();
-                            if (message == "Address is Required.") return "Add an address under your profile (under My Account)";
-                            return message;
+                            dynamic item = JsonConvert.DeserializeObject(fullJsonError);
+                            if (item != null && item.message != null && item.message.ToString() != "")
+                            {
+                                string message = item.message.ToString();
+                                if (message == "Address is Required.") return "Add an address under your profile (under My Account)";
+                                return message;
+                            }
+                        }
+                        catch (Exception)
+                        {
                         }
 
                     }
