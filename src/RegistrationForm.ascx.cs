@@ -887,7 +887,7 @@ namespace EventPlannerModule
                         numSpaces += int.Parse(ddlQty.SelectedItem.Text);
                         continue;
                     }
-                    if (int.TryParse(txtQty.Text, out dummy))
+                    if (int.TryParse(txtQty.Text, out dummy) && dummy > 0)
                     {
                         numSpaces += dummy;
                     }
