@@ -57,6 +57,9 @@ namespace EventPlannerModule
                     break;
             }
 
+            int pageCount = (reviews.Count() + grdReviews.PageSize - 1) / grdReviews.PageSize;
+            if (page >= pageCount)
+                page = Math.Max(pageCount - 1, 0);
             grdReviews.CurrentPageIndex = page;
             grdReviews.AllowPaging = reviews.Count() > grdReviews.PageSize;
             grdReviews.DataSource = reviews;
@@ -125,6 +128,8 @@ namespace EventPlannerModule
 
         protected void grdReviews_ItemCommand(object source, DataGridCommandEventArgs e)
         {
+            if (e.CommandName == DataGrid.PageCommandName)
+                return;
             EventReview review = EventReview.GetAllModuleReviews(this.ModuleId).Where(x => x.ReviewId == int.Parse(e.CommandArgument.ToString())).Single();
             switch (e.CommandName)
             {
