@@ -586,7 +586,7 @@ namespace EventPlannerModule {
             var moduleController = new ModuleController();
             var module = moduleController.GetModule(ModuleId, TabId);
             var perms = module.ModulePermissions;
-            if (perms.Where(x => x.RoleID == roleId).Count() == 0) {
+            if (perms.Where(x => x.RoleID == roleId && x.PermissionID == 2).Count() == 0) {
                 var mpi = new ModulePermissionInfo();
                 mpi.AllowAccess = true;
                 mpi.PermissionID = 2;
@@ -602,10 +602,10 @@ namespace EventPlannerModule {
             var moduleController = new ModuleController();
             var module = moduleController.GetModule(ModuleId, TabId);
             var perms = module.ModulePermissions;
-            if (perms.Where(x => x.RoleID == roleId).Count() > 0) {
+            if (perms.Where(x => x.RoleID == roleId && x.PermissionID == 2).Count() > 0) {
                 var newperms = new ModulePermissionCollection();
                 foreach (ModulePermissionInfo mpi in perms) {
-                    if (mpi.RoleID != roleId)
+                    if (mpi.RoleID != roleId || mpi.PermissionID != 2)
                         newperms.Add(mpi);
                 }
 
