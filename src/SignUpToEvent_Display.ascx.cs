@@ -900,9 +900,11 @@ namespace EventPlannerModule
                     foreach (var regForm in RegistrationForm)
                     {
                         //check that we can validate
-                        if (!regForm.ValidateRequiredFields(Event, out validationMessage))
+                        string formValidationMessage;
+                        if (!regForm.ValidateRequiredFields(Event, out formValidationMessage))
                         {
                             validationError = false;
+                            validationMessage = formValidationMessage;
                         }
 
                         if (!validationError)
