@@ -162,7 +162,8 @@ namespace EventPlannerModule
             {
                 decimal result;
                 result = 0;
-                decimal.TryParse(txtTaxRate.Text, out result);
+                if (!decimal.TryParse(txtTaxRate.Text, out result) && !ddlTaxOptions.SelectedItem.Text.Equals(TaxOptions.No_Tax.ToString()))
+                    return;
 
                 if (ddlTaxOptions.SelectedItem.Text.Equals(TaxOptions.Home_State_Only.ToString()) || ddlTaxOptions.SelectedItem.Text.Equals(TaxOptions.Standard_Rate.ToString()))
                 {
@@ -197,9 +198,10 @@ namespace EventPlannerModule
             else if (e.CommandName.Equals("btnSaveVAT"))
             {
                 decimal reducedVATRate = 0, standardVATRate = 0, zeroVATRate = 0;
-                decimal.TryParse(txtReducedVatRate.Text, out reducedVATRate);
-                decimal.TryParse(txtStandardVatRate.Text, out standardVATRate);
-                decimal.TryParse(txtZeroVatRate.Text, out zeroVATRate);
+                if (!decimal.TryParse(txtReducedVatRate.Text, out reducedVATRate)
+                    || !decimal.TryParse(txtStandardVatRate.Text, out standardVATRate)
+                    || !decimal.TryParse(txtZeroVatRate.Text, out zeroVATRate))
+                    return;
 
                 oEventSettings.ReducedVatRate = reducedVATRate;
                 oEventSettings.StandardVatRate = standardVATRate;
