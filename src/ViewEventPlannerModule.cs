@@ -223,7 +223,8 @@ namespace EventPlannerModule
 
                     case "viewbookings":
 
-                            if (!EventPlannerSettings.AllowAnonymousUserToRegisterForEvents)
+                            if (EventPlannerSettings == null) allowPageViewing = false;
+                            else if (!EventPlannerSettings.AllowAnonymousUserToRegisterForEvents)
                             {
                                 allowPageViewing = HttpContext.Current.User.Identity.IsAuthenticated;
                             }
@@ -233,7 +234,8 @@ namespace EventPlannerModule
 
                     case "viewbookingdetails":
                             //Admin environment don't allow anonymous users to see their happenings
-                            if (!EventPlannerSettings.AllowAnonymousUserToRegisterForEvents)
+                            if (EventPlannerSettings == null) allowPageViewing = false;
+                            else if (!EventPlannerSettings.AllowAnonymousUserToRegisterForEvents)
                             {
                                 allowPageViewing = HttpContext.Current.User.Identity.IsAuthenticated;
                             }
