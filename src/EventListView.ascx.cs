@@ -198,6 +198,7 @@ namespace EventPlannerModule
             if (ddlLocation.SelectedIndex > 0)
                 locationId = int.Parse(ddlLocation.SelectedItem.Value);
 
+            if (!calStartDate.SelectedDate.HasValue || !calEndDate.SelectedDate.HasValue) return;
             startDate = new DateTime(calStartDate.SelectedDate.Value.Year, calStartDate.SelectedDate.Value.Month, calStartDate.SelectedDate.Value.Day, 0, 0, 0);
             endDate = new DateTime(calEndDate.SelectedDate.Value.Year, calEndDate.SelectedDate.Value.Month, calEndDate.SelectedDate.Value.Day, 23, 59, 59);
 

@@ -17,7 +17,7 @@ namespace EventPlannerModule.WebControls {
                 DateTime tryDate = DateTime.Parse("01/01/1900",CultureInfo.InstalledUICulture);
                 if (Text == "") return null;
                 else {
-                    DateTime.TryParse(Text, out tryDate);
+                    if (!DateTime.TryParse(Text, out tryDate)) return null;
                     return tryDate;
                 }
             }
