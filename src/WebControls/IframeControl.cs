@@ -33,7 +33,7 @@ namespace EventPlannerModule.WebControls
 
             foreach(var key in Attributes.Keys)
             {
-                output.Write("{0}={1} ", key, Attributes[key.ToString()]);
+                output.WriteAttribute(key.ToString(), Attributes[key.ToString()], true);
             }
             output.Write(">");
             output.Write("</iframe>");
