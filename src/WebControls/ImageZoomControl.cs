@@ -32,7 +32,7 @@ namespace EventPlannerModule.WebControls
         protected override void RenderContents(HtmlTextWriter output)
         {
            var result = new StringBuilder();
-           result.AppendFormat("<img class=\"naDevMainImage\" src=\"{0}\" title=\"{1}\" alt=\"{2}\">", HttpUtility.HtmlAttributeEncode(Globals.ResolveUrl(MediumImageUrl)), HttpUtility.HtmlAttributeEncode(ThumbnailAlt), HttpUtility.HtmlAttributeEncode(Globals.ResolveUrl(ThumbnailUrl)));
+           result.AppendFormat("<img class=\"naDevMainImage\" src=\"{0}\" title=\"{1}\" alt=\"{2}\">", HttpUtility.HtmlAttributeEncode(Globals.ResolveUrl(MediumImageUrl)), HttpUtility.HtmlAttributeEncode(ThumbnailAlt), HttpUtility.HtmlAttributeEncode(ThumbnailAlt));
            output.Write(result.ToString());
         }
 
