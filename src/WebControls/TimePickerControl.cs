@@ -26,7 +26,8 @@ namespace EventPlannerModule.WebControls
                 var result = DateTime.Parse("01/01/1900", CultureInfo.CurrentCulture);
                 if (Text == "")
                     return null;
-                DateTime.TryParse(Text, out result);
+                if (!DateTime.TryParse(Text, out result))
+                    return null;
                 return result;
             }
 
