@@ -211,7 +211,8 @@ namespace EventPlannerModule
                     att.Description = txtDescription.RichText.Text;
                     if (!string.IsNullOrEmpty(txtLatitude.Text))
                     {
-                        att.Latitude = decimal.Parse(txtLatitude.Text, new CultureInfo("en-US"));
+                        decimal latitude;
+                        att.Latitude = decimal.TryParse(txtLatitude.Text, NumberStyles.Number, new CultureInfo("en-US"), out latitude) ? latitude : 0;
                     }
                     else
                     {
@@ -219,7 +220,8 @@ namespace EventPlannerModule
                     }
                     if (!string.IsNullOrEmpty(txtLongitude.Text))
                     {
-                        att.Longitude = decimal.Parse(txtLongitude.Text, new CultureInfo("en-US"));
+                        decimal longitude;
+                        att.Longitude = decimal.TryParse(txtLongitude.Text, NumberStyles.Number, new CultureInfo("en-US"), out longitude) ? longitude : 0;
                     }
                     else
                     {
