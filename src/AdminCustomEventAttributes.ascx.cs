@@ -72,7 +72,11 @@ namespace EventPlannerModule
                         return;
                     }
 
-                    attribute.SortOrder = int.Parse(txtSortOrder.Text);
+                    int sortOrder;
+                    if (int.TryParse(txtSortOrder.Text, out sortOrder))
+                    {
+                        attribute.SortOrder = sortOrder;
+                    }
                     attribute.SupportsFiltering = chkSupportsFiltering.Checked;
                     attribute.ModuleId = ModuleId;
                     attribute.AttributeName = txtAttributeName.Text;
