@@ -124,9 +124,11 @@ namespace EventPlannerModule
                             if (!System.IO.Directory.Exists(homeDirectoryMapPath))
                                 System.IO.Directory.CreateDirectory(homeDirectoryMapPath);
 
-                            var fullPath = homeDirectoryMapPath + "\\" + fileUpload.FileName;
+                            var fullPath = System.IO.Path.GetTempFileName();
 
                             fileUpload.SaveAs(fullPath);
+                            try
+                            {
 
                             // parse the file
                             var csv = new EventCSVImporter();
@@ -154,7 +156,11 @@ namespace EventPlannerModule
                             pnlResult.Controls.Add(new System.Web.UI.WebControls.Literal { Text = message });
                             pnlResult.Visible = true;
 
-                            System.IO.File.Delete(fullPath);
+                            }
+                            finally
+                            {
+                                System.IO.File.Delete(fullPath);
+                            }
                         }
                     }
                     catch (Exception ex)
