@@ -152,13 +152,19 @@ namespace EventPlannerModule.Providers.Checkout.PaperlessTransactions
                     using (var reader = new StreamReader(errorResponse.GetResponseStream()))
                     {
                         fullJsonError = reader.ReadToEnd();
-                        dynamic json = JsonConvert.DeserializeObject(fullJsonError);
-                        string message = json.message.ToString();
-                        if (!string.IsNullOrEmpty(message) && message.Contains("-"))
+                        try
                         {
-                            message = message.Split(new char[] { '-' })[1];
+                            dynamic json = JsonConvert.DeserializeObject(fullJsonError);
+                            string message = json.message.ToString();
+                            if (!string.IsNullOrEmpty(message) && message.Contains("-"))
+                            {
+                                message = message.Split(new char[] { '-' })[1];
+                            }
+                            return message;
                         }
-                        return message;
+                        catch (Exception)
+                        {
+                        }
                     }
                 }
             }
