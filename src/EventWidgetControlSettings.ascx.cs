@@ -320,11 +320,12 @@ namespace EventPlannerModule
                 }
             }
 
-            widgetSettings.MaxNumberOfEventsToDisplay = int.Parse(txtMaxNumberToShow.Text);
+            int maxNumberToShow, pageSize;
+            widgetSettings.MaxNumberOfEventsToDisplay = int.TryParse(txtMaxNumberToShow.Text, out maxNumberToShow) ? maxNumberToShow : 4;
             widgetSettings.TabModuleId = this.TabModuleId;
             widgetSettings.UseStandardDisplay = rdStandard.Checked;
             widgetSettings.UseCalendarDisplay = rdCalendar.Checked;
-            widgetSettings.PageSize = int.Parse(txtPageSize.Text);
+            widgetSettings.PageSize = int.TryParse(txtPageSize.Text, out pageSize) ? pageSize : 10;
 
             widgetSettings.Save();
         }
