@@ -54,7 +54,7 @@ namespace EventPlannerModule.Model.GatewayCallback
             }
             catch (WebException ex)
             {
-                return new XElement(answerName, new XAttribute("valid", "0"), new XElement("ResponseText", ex.Message)).ToString();
+                using (ex.Response) return new XElement(answerName, new XAttribute("valid", "0"), new XElement("ResponseText", ex.Message)).ToString();
             }
         }
     }

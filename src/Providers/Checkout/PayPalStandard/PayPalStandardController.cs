@@ -158,7 +158,7 @@ namespace EventPlannerModule.Providers.Checkout.PayPalStandard
             }
             catch (WebException ex)
             {
-                return ex.Message;
+                using (ex.Response) return ex.Message;
             }
         }
     }
