@@ -67,6 +67,8 @@ namespace EventPlannerModule.BLL.SendEmails
                                 varsBooking.EventBooking = eventBooking;
                                 varsBooking.EventSettings = settings;
                                 varsBooking.UserPositionId = 0;
+                                varsBooking.FirstName = null;
+                                varsBooking.LastName = null;
                                 var confirmation = new BookingConfirmation();
                                 var template = ControlHelper.RenderToHtmlString(TemplateController.ParseTemplate(templatefileOverDueSMS, null, confirmation.ProcessToken, (ExpandoObject)varsBooking));
 
