@@ -262,13 +262,7 @@ namespace EventPlannerModule
                     else
                         bookingCreatorId = EventPlannerSettings.GetEventPlannerAnonUser(true).UserID;
                     EventBooking ev = RegistrationForm.First().GetEventBooking(bookingCreatorId, selectedEvent, startDate, endDate, false);
-                    EventBooking overflowingBooking = ev;
-                    EventBooking eventBooking = ev;
-                    Decimal num1 = ev.Tax = 0M;
-                    Decimal num2 = num1;
-                    overflowingBooking.TotalCost = num2;
-                    Decimal num = num1;
-                    eventBooking.TotalCost = num;
+                    ev.TotalCost = ev.Tax = 0M;
                     int bookingId = ev.Save();
                     ev.BookingId = bookingId;
                     bool complete = false;

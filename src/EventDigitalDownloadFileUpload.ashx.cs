@@ -41,7 +41,7 @@ namespace EventPlannerModule
                 foreach (string file in context.Request.Files)
                 {
                     string fileName = string.Empty;
-                    HttpPostedFile hpf = context.Request.Files[file] as HttpPostedFile;
+                    HttpPostedFile hpf = context.Request.Files[file];
 
                     if (HttpContext.Current.Request.Browser.Browser.ToUpper() == "IE")
                     {

@@ -143,7 +143,7 @@ namespace EventPlannerModule
                 }
             }
 
-            foreach (var email in emails.Select((Func<string,string>)(x => x)).Distinct())
+            foreach (var email in emails.Distinct())
             {
                 if (email.IsValidEmail())
                 {

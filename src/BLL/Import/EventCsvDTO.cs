@@ -92,19 +92,19 @@ namespace EventPlannerModule.BLL.Import
                             case "Decimal":
                                 decimal dummyDecimal;
                                 // A cell that does not parse sets the property to 0.
-                                decimal.TryParse((string)rowData[mapping.CsvColumnIndex], out dummyDecimal);
+                                decimal.TryParse(rowData[mapping.CsvColumnIndex], out dummyDecimal);
                                 setValue = dummyDecimal;
                                 break;
                             case "Int32":
                                 int dummyInt = 0;
-                                int.TryParse((string)rowData[mapping.CsvColumnIndex], out dummyInt);
+                                int.TryParse(rowData[mapping.CsvColumnIndex], out dummyInt);
                                 setValue = dummyInt;
                                 break;
                             case "DateTime":
                                 DateTime dummyDateTime = DateTime.Now;
                                 // TryParse overwrites the out value, so a cell that does not parse
                                 // gives DateTime.MinValue.
-                                DateTime.TryParse((string)rowData[mapping.CsvColumnIndex], out dummyDateTime);
+                                DateTime.TryParse(rowData[mapping.CsvColumnIndex], out dummyDateTime);
                                 setValue = dummyDateTime;
                                 break;
                             case "Boolean":
@@ -115,7 +115,7 @@ namespace EventPlannerModule.BLL.Import
                                 setValue = (boolValue.StartsWith("1") | boolValue.StartsWith("y") | boolValue.StartsWith("t")) ? true : false;
                                 break;
                             default:
-                                setValue = (string)rowData[mapping.CsvColumnIndex];
+                                setValue = rowData[mapping.CsvColumnIndex];
                                 break;
                         }
                         propInfo.SetValue(this, setValue, null);
