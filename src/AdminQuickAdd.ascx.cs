@@ -272,7 +272,7 @@ namespace EventPlannerModule
                         complete = true;
                     if (!complete)
                     {
-                        ev.PaymentStatusId = 1;
+                        ev.PaymentStatusId = (int)PaymentStatus.Paid;
                         ev.Save();
                         EventBooking Inserted = EventBooking.GetUserBooking(bookingId);
                         Inserted.EmailConfirmation(true);
@@ -296,7 +296,7 @@ namespace EventPlannerModule
                 case "additional":
                     EventBooking booking = EventBooking.GetUserBooking(int.Parse(ViewState["bookingId"].ToString()));
                     int previousCheck = BookingGuest.All().Where(x => x.bookingId == booking.BookingId).Count();
-                    if (previousCheck > 0 && booking.PaymentStatusId == 1)
+                    if (previousCheck > 0 && booking.PaymentStatusId == (int)PaymentStatus.Paid)
                     {
                         Response.Redirect(System.Web.HttpContext.Current.Request.Url.AbsoluteUri, true);
                     }
@@ -322,7 +322,7 @@ namespace EventPlannerModule
                         }
                     }
 
-                    booking.PaymentStatusId = 1;
+                    booking.PaymentStatusId = (int)PaymentStatus.Paid;
                     booking.Save();
                     booking = EventBooking.GetUserBooking(booking.BookingId);
                     booking.EmailConfirmation(true);

@@ -1095,7 +1095,7 @@ namespace EventPlannerModule
                 UserId = userId,
                 DateBookingMade = DateTime.Now,
                 ModuleId = base.ModuleId,
-                PaymentStatusId = 6,
+                PaymentStatusId = (int)PaymentStatus.Processing,
                 TabModuleId = base.TabModuleId,
                 UserSignUpAnswers = EventController.SerializeObject<List<SignUpQuestionInfo>>(this.ParseUserAnswers(eventObject)),
                 NumberOfChildPlaces = 0,

@@ -28,7 +28,7 @@ namespace EventPlannerModule.BLL.SendEmails
             {
                 var templatefileOverDuePayment = TemplateController.GetTemplate(HostingEnvironment.MapPath("~/desktopmodules/EventPlannerModule/Template/Emails"), settings.OverDuePaymentEmailTemplate, true);
                 var templatefileOverDueSMS = TemplateController.GetTemplate(HostingEnvironment.MapPath("~/desktopmodules/EventPlannerModule/Template/Emails"), settings.OverDuePaymentSmsTemplate, true);
-                var paymentstatus = 7;
+                var paymentstatus = (int)PaymentStatus.AwaitingPayment;
                 var timenow = DateTimeHelper.FormatDateTimeToPortalLocalTime(DateTime.Now, new PortalSettings(portalId));
 
                 var bookings =
