@@ -788,35 +788,35 @@ namespace EventPlannerModule.Model
 
                 var cost = Decimal.Round(r.TotalCost - r.DiscountAmount, 2).ToString();
 
-                bool flag = true;
+                bool includeRow = true;
                 if (onlyIncludeAttendees)
                 {
                     if (r.HasAdditionalBookingGuests && r.NumberOfPlaces == r.BookingGuests.Count())
-                        flag = false;
+                        includeRow = false;
                     else
-                        flag = true;
+                        includeRow = true;
                 }
 
-                if (flag == true)
+                if (includeRow == true)
                 {
                     switch (usersToExport)
                     {
                         case ExportUsersToCSV.All_Users:
-                            flag = true;
+                            includeRow = true;
                             break;
 
                         case ExportUsersToCSV.Users_Who_Attended:
-                            flag = r.BillingAddress.AttendedEvent;
+                            includeRow = r.BillingAddress.AttendedEvent;
                             break;
 
                         case ExportUsersToCSV.Users_Who_Did_Not_Attend:
-                            flag = !r.BillingAddress.AttendedEvent;
+                            includeRow = !r.BillingAddress.AttendedEvent;
                             break;
 
                     }
                 }
 
-                if (flag == true)
+                if (includeRow == true)
 
                 {
                     sb.AppendFormat("{0},{23},\"{19}\",{20},\"{1}\",\"{2}\",\"{3}\",\"{4}\",\"{5}\",\"{6}\",\"{7}\",\"{8}\",\"{9}\",\"{21}\",\"{22}\",\"{10}\",\"{11}\",\"{12}\",\"{13}\",\"{14}\",\"{18}\",\"{15}\",{16},\"{17}\"",
@@ -848,23 +848,23 @@ namespace EventPlannerModule.Model
                 {
                     foreach (var guest in r.BookingGuests)
                     {
-                        flag = false;
+                        includeRow = false;
                         switch (usersToExport)
                         {
                             case ExportUsersToCSV.All_Users:
-                                flag = true;
+                                includeRow = true;
                                 break;
 
                             case ExportUsersToCSV.Users_Who_Attended:
-                                flag = guest.Address.AttendedEvent;
+                                includeRow = guest.Address.AttendedEvent;
                                 break;
 
                             case ExportUsersToCSV.Users_Who_Did_Not_Attend:
-                                flag = !guest.Address.AttendedEvent;
+                                includeRow = !guest.Address.AttendedEvent;
                                 break;
 
                         }
-                        if (flag == true)
+                        if (includeRow == true)
                         {
                             sb.AppendFormat("{0},{23},\"{19}\",{20},\"{1}\",\"{2}\",\"{3}\",\"{4}\",\"{5}\",\"{6}\",\"{7}\",\"{8}\",\"{9}\",\"{21}\",\"{22}\",\"{10}\",\"{11}\",\"{12}\",\"{13}\",\"{14}\",\"{18}\",\"{15}\",{16},\"{17}\"",
                                           r.BookingId, guest.Address.FirstName, guest.Address.Surname, guest.Address.Address1, guest.Address.Address2, guest.Address.City,
