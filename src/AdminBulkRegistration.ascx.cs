@@ -120,30 +120,30 @@ namespace EventPlannerModule
                             try
                             {
 
-                            RegistrationCSVImporter importer = new RegistrationCSVImporter();
+                                RegistrationCSVImporter importer = new RegistrationCSVImporter();
                          
 
-                            if (importer.ParseCsvData(saveTo, ModuleId, TabModuleId, selectedEvent, out errors))
-                            {
-                                pnlResult.CssClass = "signUpToEventSuccessInfo";
-                                message = "All users were imported successfully from the file.";
-                            }
-                            else
-                            {
-                                pnlResult.CssClass = "signUpToEventFailInfo";
-
-                                var sb = new StringBuilder();
-
-                                sb.Append("<strong>Some errors occurred during the import process.</strong><br/><br/>");
-                                foreach (var item in errors)
+                                if (importer.ParseCsvData(saveTo, ModuleId, TabModuleId, selectedEvent, out errors))
                                 {
-                                    sb.AppendFormat("{0}<br/>", item);
+                                    pnlResult.CssClass = "signUpToEventSuccessInfo";
+                                    message = "All users were imported successfully from the file.";
                                 }
-                                message = sb.ToString();
-                            }
+                                else
+                                {
+                                    pnlResult.CssClass = "signUpToEventFailInfo";
 
-                            pnlResult.Controls.Add(new Literal { Text = message });
-                            pnlResult.Visible = true;
+                                    var sb = new StringBuilder();
+
+                                    sb.Append("<strong>Some errors occurred during the import process.</strong><br/><br/>");
+                                    foreach (var item in errors)
+                                    {
+                                        sb.AppendFormat("{0}<br/>", item);
+                                    }
+                                    message = sb.ToString();
+                                }
+
+                                pnlResult.Controls.Add(new Literal { Text = message });
+                                pnlResult.Visible = true;
 
                             }
                             finally

@@ -130,31 +130,31 @@ namespace EventPlannerModule
                             try
                             {
 
-                            // parse the file
-                            var csv = new EventCSVImporter();
+                                // parse the file
+                                var csv = new EventCSVImporter();
 
-                            IList<string> failedItems;
-                            var retVal = csv.ParseCsvData(fullPath, out failedItems, ModuleId, PortalId);
+                                IList<string> failedItems;
+                                var retVal = csv.ParseCsvData(fullPath, out failedItems, ModuleId, PortalId);
 
-                            string message;
-                            if (retVal)
-                            {
-                                pnlResult.CssClass = "signUpToEventSuccessInfo";
-                                message = Localization.GetString("importSuccess", LocalResourceFile);
-                            }
-                            else
-                            {
-                                pnlResult.CssClass = "signUpToEventFailInfo";
-                                var sb = new StringBuilder();
-                                sb.AppendFormat("<strong>{0}</strong><br/><br/>", Localization.GetString("importFail", LocalResourceFile));
-                                foreach (var item in failedItems)
+                                string message;
+                                if (retVal)
                                 {
-                                    sb.AppendFormat("{0}<br/>", item);
+                                    pnlResult.CssClass = "signUpToEventSuccessInfo";
+                                    message = Localization.GetString("importSuccess", LocalResourceFile);
                                 }
-                                message = sb.ToString();
-                            }
-                            pnlResult.Controls.Add(new System.Web.UI.WebControls.Literal { Text = message });
-                            pnlResult.Visible = true;
+                                else
+                                {
+                                    pnlResult.CssClass = "signUpToEventFailInfo";
+                                    var sb = new StringBuilder();
+                                    sb.AppendFormat("<strong>{0}</strong><br/><br/>", Localization.GetString("importFail", LocalResourceFile));
+                                    foreach (var item in failedItems)
+                                    {
+                                        sb.AppendFormat("{0}<br/>", item);
+                                    }
+                                    message = sb.ToString();
+                                }
+                                pnlResult.Controls.Add(new System.Web.UI.WebControls.Literal { Text = message });
+                                pnlResult.Visible = true;
 
                             }
                             finally

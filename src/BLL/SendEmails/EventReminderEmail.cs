@@ -37,45 +37,45 @@ namespace EventPlannerModule.BLL.SendEmails
                 {
                     try
                     {
-                    var timetillevent = eventBooking.EventStartDate.Subtract(timenow);
-                    if (timetillevent.TotalHours < settings.HoursBeforeEventStartNotifyOverDue && eventBooking.EventStartDate > timenow)
-                    {
-                        //Template file Email
-                        var messagesubject = string.Format(Localization.GetString("lblOverDuePaymentSubject", Globals.ResolveUrl("~/DesktopModules/EventPlannerModule/App_LocalResources/SharedResources.resx")), eventBooking.BookingId);
-                        if (templatefileOverDuePayment != null)
+                        var timetillevent = eventBooking.EventStartDate.Subtract(timenow);
+                        if (timetillevent.TotalHours < settings.HoursBeforeEventStartNotifyOverDue && eventBooking.EventStartDate > timenow)
                         {
-                            dynamic varsBooking = new ExpandoObject();
-                            varsBooking.EventBooking = eventBooking;
-                            varsBooking.EventSettings = settings;
-                            varsBooking.UserPositionId = 0;
-                            varsBooking.FirstName = eventBooking.BillingAddress.FirstName;
-                            varsBooking.LastName = eventBooking.BillingAddress.Surname;
-
-                            var confirmation = new BookingConfirmation();
-                            var template = ControlHelper.RenderToHtmlString(TemplateController.ParseTemplate(templatefileOverDuePayment, null, confirmation.ProcessToken, (ExpandoObject)varsBooking));
-
-                            Mail.SendMail(settings.AdminEmailAddress, eventBooking.BillingAddress.EmailAddress, "", messagesubject, template, "", "html", "", "", "", "");
-                            eventBooking.SentOverDuePaymentRemindEmail = true;
-                            eventBooking.Save();
-                        }
-                        //Sms Template
-                        if ((!String.IsNullOrEmpty(settings.BurstSmsSecretKey) && !String.IsNullOrEmpty(settings.BurstSmsApiKey)))
-                        {
-                            if (templatefileOverDueSMS != null)
+                            //Template file Email
+                            var messagesubject = string.Format(Localization.GetString("lblOverDuePaymentSubject", Globals.ResolveUrl("~/DesktopModules/EventPlannerModule/App_LocalResources/SharedResources.resx")), eventBooking.BookingId);
+                            if (templatefileOverDuePayment != null)
                             {
                                 dynamic varsBooking = new ExpandoObject();
                                 varsBooking.EventBooking = eventBooking;
                                 varsBooking.EventSettings = settings;
                                 varsBooking.UserPositionId = 0;
-                                varsBooking.FirstName = null;
-                                varsBooking.LastName = null;
-                                var confirmation = new BookingConfirmation();
-                                var template = ControlHelper.RenderToHtmlString(TemplateController.ParseTemplate(templatefileOverDueSMS, null, confirmation.ProcessToken, (ExpandoObject)varsBooking));
+                                varsBooking.FirstName = eventBooking.BillingAddress.FirstName;
+                                varsBooking.LastName = eventBooking.BillingAddress.Surname;
 
-                                SmsController.SendSms(eventBooking, settings, template);
+                                var confirmation = new BookingConfirmation();
+                                var template = ControlHelper.RenderToHtmlString(TemplateController.ParseTemplate(templatefileOverDuePayment, null, confirmation.ProcessToken, (ExpandoObject)varsBooking));
+
+                                Mail.SendMail(settings.AdminEmailAddress, eventBooking.BillingAddress.EmailAddress, "", messagesubject, template, "", "html", "", "", "", "");
+                                eventBooking.SentOverDuePaymentRemindEmail = true;
+                                eventBooking.Save();
+                            }
+                            //Sms Template
+                            if ((!String.IsNullOrEmpty(settings.BurstSmsSecretKey) && !String.IsNullOrEmpty(settings.BurstSmsApiKey)))
+                            {
+                                if (templatefileOverDueSMS != null)
+                                {
+                                    dynamic varsBooking = new ExpandoObject();
+                                    varsBooking.EventBooking = eventBooking;
+                                    varsBooking.EventSettings = settings;
+                                    varsBooking.UserPositionId = 0;
+                                    varsBooking.FirstName = null;
+                                    varsBooking.LastName = null;
+                                    var confirmation = new BookingConfirmation();
+                                    var template = ControlHelper.RenderToHtmlString(TemplateController.ParseTemplate(templatefileOverDueSMS, null, confirmation.ProcessToken, (ExpandoObject)varsBooking));
+
+                                    SmsController.SendSms(eventBooking, settings, template);
+                                }
                             }
                         }
-                    }
                     }
                     catch (Exception ex)
                     {
@@ -101,31 +101,31 @@ namespace EventPlannerModule.BLL.SendEmails
                 {
                     try
                     {
-                    var timetillevent = eventBooking.EventStartDate.Subtract(timenow);
-                    if (timetillevent.TotalHours < settings.HoursBeforeEventStarts && eventBooking.EventStartDate > timenow)
-                    {
-                        if (eventBooking.PaymentStatusName != PaymentStatus.Cancelled)
+                        var timetillevent = eventBooking.EventStartDate.Subtract(timenow);
+                        if (timetillevent.TotalHours < settings.HoursBeforeEventStarts && eventBooking.EventStartDate > timenow)
                         {
-                            //Template file Email
-                            var messagesubject = string.Format(Localization.GetString("lblBookingRemindSubject", Globals.ResolveUrl("~/DesktopModules/EventPlannerModule/App_LocalResources/SharedResources.resx")), eventBooking.Event.EventName);
-                            if (templatefile != null)
+                            if (eventBooking.PaymentStatusName != PaymentStatus.Cancelled)
                             {
-                                dynamic varsBooking = new ExpandoObject();
-                                varsBooking.EventBooking = eventBooking;
-                                varsBooking.EventSettings = settings;
-                                varsBooking.UserPositionId = 0;
-                                varsBooking.FirstName = eventBooking.BillingAddress.FirstName;
-                                varsBooking.LastName = eventBooking.BillingAddress.Surname;
+                                //Template file Email
+                                var messagesubject = string.Format(Localization.GetString("lblBookingRemindSubject", Globals.ResolveUrl("~/DesktopModules/EventPlannerModule/App_LocalResources/SharedResources.resx")), eventBooking.Event.EventName);
+                                if (templatefile != null)
+                                {
+                                    dynamic varsBooking = new ExpandoObject();
+                                    varsBooking.EventBooking = eventBooking;
+                                    varsBooking.EventSettings = settings;
+                                    varsBooking.UserPositionId = 0;
+                                    varsBooking.FirstName = eventBooking.BillingAddress.FirstName;
+                                    varsBooking.LastName = eventBooking.BillingAddress.Surname;
 
-                                var confirmation = new BookingConfirmation();
-                                var template = ControlHelper.RenderToHtmlString(TemplateController.ParseTemplate(templatefile, null, confirmation.ProcessToken, (ExpandoObject)varsBooking));
+                                    var confirmation = new BookingConfirmation();
+                                    var template = ControlHelper.RenderToHtmlString(TemplateController.ParseTemplate(templatefile, null, confirmation.ProcessToken, (ExpandoObject)varsBooking));
 
-                                Mail.SendMail(settings.AdminEmailAddress, eventBooking.BillingAddress.EmailAddress, "", messagesubject, template, "", "html", "", "", "", "");
-                                eventBooking.SentRemindEmail = true;
-                                eventBooking.Save();
+                                    Mail.SendMail(settings.AdminEmailAddress, eventBooking.BillingAddress.EmailAddress, "", messagesubject, template, "", "html", "", "", "", "");
+                                    eventBooking.SentRemindEmail = true;
+                                    eventBooking.Save();
+                                }
                             }
                         }
-                    }
                     }
                     catch (Exception ex)
                     {
