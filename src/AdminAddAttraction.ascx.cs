@@ -251,7 +251,9 @@ namespace EventPlannerModule
                     //Check to see if we need to save a new image
                     if (fuAttractionImage.HasFile)
                     {
-                        att.ImageUrl = SaveDnnFilePickerProductImage();
+                        // a file that isn't saved as an image leaves the current image in place
+                        string imageUrl = SaveDnnFilePickerProductImage();
+                        if (imageUrl != "") att.ImageUrl = imageUrl;
                     } 
                    
                     //Loop through each repeater item and save if neccesary

@@ -31,7 +31,7 @@ namespace EventPlannerModule
         {
             ctx = context;
             var portal = new PortalSettings(PortalId);
-            if (HasCurrentUserPermission() || HasAddEventsOnlyRole())
+            if ((HasCurrentUserPermission() || HasAddEventsOnlyRole()) && CanManageEvent())
             {
                 context.Response.ContentType = "text/plain";
                 List<ViewDataUploadFilesResult> results = new List<ViewDataUploadFilesResult>();
@@ -69,8 +69,14 @@ namespace EventPlannerModule
 
                         var img = System.IO.Path.GetFileName(fileName);
 
+                        //get the id of the event
+                        var eventId = ctx.Request.QueryString["eventId"];
+                        int eId = -1;
+                        int.TryParse(eventId, out eId);
+
+                        //each event's files in a folder of its own, so a file of the same name doesn't replace another event's
                         var homeDirectory = portal.HomeDirectoryMapPath;
-                        var folderPath = DotNetNuke.Common.Globals.GetSubFolderPath(homeDirectory.Replace("/","\\") + img, PortalId);
+                        var folderPath = DotNetNuke.Common.Globals.GetSubFolderPath(homeDirectory.Replace("/","\\") + eId + "\\" + img, PortalId);
                         //check if this folder exists, if not - create it
                         var folderInfo = folderManager.GetFolder(PortalId, folderPath);
                         if (folderInfo == null)
@@ -79,10 +85,6 @@ namespace EventPlannerModule
                         }
                         var dnnFile = fileManager.AddFile(folderInfo, img, hpf.InputStream, true, false, ((DotNetNuke.Services.FileSystem.FileManager)fileManager).GetContentType(System.IO.Path.GetExtension(img)));
                         
-                        //get the id of the event
-                        var eventId = ctx.Request.QueryString["eventId"];
-                        int eId = -1;
-                        int.TryParse(eventId, out eId);
                         //save the link to the file in the db
                         var ed = new EventDigitalDownload()
                         {
@@ -130,6 +132,19 @@ namespace EventPlannerModule
                 }
             }
             return false;
+        }
+
+        /// <summary>
+        /// The event belongs to the module whose roles were checked, and a user who may only add events made it
+        /// </summary>
+        private bool CanManageEvent()
+        {
+            int eventId;
+            int.TryParse(ctx.Request.QueryString["eventId"], out eventId);
+            var evt = BLL.EventController.GetEventByEventId(eventId, false);
+            var tabModule = new DotNetNuke.Entities.Modules.ModuleController().GetTabModule(int.Parse(ctx.Request.QueryString["tabModuleId"]));
+            return evt != null && tabModule != null && evt.ModuleId == tabModule.ModuleID
+                && (!HasAddEventsOnlyRole() || evt.EventCreatorId == UserController.GetUserByName(PortalId, Thread.CurrentPrincipal.Identity.Name).UserID);
         }
 
         private bool HasCurrentUserPermission()

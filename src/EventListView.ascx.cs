@@ -210,6 +210,8 @@ namespace EventPlannerModule
             {
                 int totalRecords;
                 allEvents = new LuceneSearchIndexer(PortalId, Context, null).Search(ModuleId, searchValue, 1, 1000, null, null, out totalRecords);
+                if (categoryId.HasValue)
+                    allEvents = allEvents.Where(e => e.EventIsAssignedToCategory(categoryId.Value)).ToList();
             }
 
             decimal? minPrice = null;

@@ -259,8 +259,8 @@ namespace EventPlannerModule
 
             if (widgetSettings.EventsToDisplay == EventsToDisplay.Events_In_Date_Range)
             {
-                widgetSettings.EventRangeStartDate = calStartEvent.SelectedDate.Value;
-                widgetSettings.EventRangeEndDate = calEndEvent.SelectedDate.Value;
+                widgetSettings.EventRangeStartDate = calStartEvent.SelectedDate ?? DateTime.Now;
+                widgetSettings.EventRangeEndDate = calEndEvent.SelectedDate ?? DateTime.Now;
             }
             else
                 widgetSettings.EventRangeEndDate = widgetSettings.EventRangeStartDate = DateTime.Now;

@@ -45,7 +45,7 @@ namespace EventPlannerModule
             // the root path to save to
             string pathToFiles = Path.Combine(portalSettings.HomeDirectoryMapPath, "SelmeZaEventsImages");
 
-            if (HasCurrentUserPermission() || HasAddEventsOnlyRole())
+            if ((HasCurrentUserPermission() || HasAddEventsOnlyRole()) && CanManageEvent())
             {
                 context.Response.ContentType = "text/plain";
 
@@ -222,6 +222,19 @@ namespace EventPlannerModule
                 }
             }
             return false;
+        }
+
+        /// <summary>
+        /// The event belongs to the module whose roles were checked, and a user who may only add events made it
+        /// </summary>
+        private bool CanManageEvent()
+        {
+            int eventId;
+            int.TryParse(ctx.Request.QueryString["eventId"], out eventId);
+            var evt = EventController.GetEventByEventId(eventId, false);
+            var tabModule = new DotNetNuke.Entities.Modules.ModuleController().GetTabModule(int.Parse(ctx.Request.QueryString["tabModuleId"]));
+            return evt != null && tabModule != null && evt.ModuleId == tabModule.ModuleID
+                && (!HasAddEventsOnlyRole() || evt.EventCreatorId == UserController.GetUserByName(PortalId, System.Threading.Thread.CurrentPrincipal.Identity.Name).UserID);
         }
 
         private bool HasCurrentUserPermission()

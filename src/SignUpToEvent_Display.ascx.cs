@@ -120,8 +120,15 @@ namespace EventPlannerModule
                 }
                 else if (Request["Provider"] == "VirtualMerchant")
                 {
-                    CompleteBooking(
-                        EventBooking.GetUserBooking(int.Parse(Request["bookingId"])), false, "");
+                    // the return carries no word from the gateway: only the booker's own return completes the booking,
+                    // a user's by their account, a visitor's by the cookie written before going to the gateway
+                    var booking = EventBooking.GetUserBooking(int.Parse(Request["bookingId"]));
+                    int cookieBookingId;
+                    if (HttpContext.Current.User.Identity.IsAuthenticated ? booking.UserId == UserId
+                        : ReadEncryptedCookie("BookingId_" + PortalId, "BookingId", out cookieBookingId) && cookieBookingId == booking.BookingId)
+                        CompleteBooking(booking, false, "");
+                    else
+                        this.CreatePaymentFailedMessage(null, "");
                 }
                 else if (Request["Provider"] == "PaymentExpressPxPay")
                 {
@@ -825,7 +832,7 @@ namespace EventPlannerModule
                                 gateway = PaymentGateway.FreePayment;
 
                             //store in a cookie if anonymous before going to redirect to payment 
-                            if (gateway == PaymentGateway.PayPalCheckout
+                            if ((gateway == PaymentGateway.PayPalCheckout || gateway == PaymentGateway.VirtualMerchant)
                                 && !HttpContext.Current.User.Identity.IsAuthenticated)
                             {
                                 WriteEncrytpedCookie("BookingId_" + PortalId, "BookingId", 7, result.BookingId);

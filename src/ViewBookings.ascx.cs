@@ -108,7 +108,8 @@ namespace EventPlannerModule
                 }
             }
 
-            if (!String.IsNullOrEmpty(navigationWrapper.SearchValue)) txtCustomerSurname.Text = InitialSearchName = HttpUtility.UrlDecode(navigationWrapper.SearchValue);
+            // on a postback the box keeps the name typed in it
+            if (!IsPostBack && !String.IsNullOrEmpty(navigationWrapper.SearchValue)) txtCustomerSurname.Text = InitialSearchName = HttpUtility.UrlDecode(navigationWrapper.SearchValue);
             LoadPage(grdBookings.CurrentPageIndex);
         }
 

@@ -179,6 +179,8 @@ namespace EventPlannerModule.Data
 			Attraction single = null;
 			if (results.Count() > 0) {
 				single = results.ToList()[0];
+				single.SetIsLoaded(true);
+				single.SetIsNew(false);
 			}
 			return single;
 		}

@@ -157,6 +157,8 @@ namespace EventPlannerModule.Data {
 		    AttractionAttribute single = null;
 		    if (results.Count() > 0) {
 				single = results.ToList()[0];
+				single.SetIsLoaded(true);
+				single.SetIsNew(false);
             }
             return single;
         }

@@ -192,6 +192,8 @@ namespace  EventPlannerModule.Data
 			BookingGuest single=null;
             if(results.Count() > 0){
 				single=results.ToList<BookingGuest>()[0];
+				single.SetIsLoaded(true);
+				single.SetIsNew(false);
             }
             return single;
         }

@@ -127,6 +127,8 @@ namespace EventPlannerModule.Tests.Jobs
                 SaveAttraction(admin, "Castle " + tag, cats[0], "51.5074", Png);
                 Assert.Contains("AttractionId=", admin.Address.Query);
                 castle = int.Parse(HttpUtility.ParseQueryString(admin.Address.Query)["AttractionId"]);
+                // saved again with a file that is no image, it keeps its picture
+                admin.PostBack("$target:lnlSave", null, "fuAttractionImage", "notes.txt", Png);
                 SaveAttraction(admin, "Garden " + tag, cats[1], "", null);
             }
             InProcess.Request();

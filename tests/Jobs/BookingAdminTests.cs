@@ -214,6 +214,9 @@ namespace EventPlannerModule.Tests.Jobs
                 Assert.Equal(15m, saved.Tax);
                 Assert.Equal(165m, saved.GrandTotal);
 
+                // a guest id that isn't one of the booking's guests takes no place off it
+                Ajax(admin, "admin_customer_booking_delete_attendee", new Dictionary<string, string> { { "bookingId", booking.BookingId.ToString() }, { "guestId", (guest.GuestId + 1000000).ToString() } });
+                Assert.Equal(2, EventBooking.GetUserBooking(booking.BookingId).NumberOfPlaces);
                 Ajax(admin, "admin_customer_booking_delete_attendee", new Dictionary<string, string> { { "bookingId", booking.BookingId.ToString() }, { "guestId", guest.GuestId.ToString() } });
                 saved = EventBooking.GetUserBooking(booking.BookingId);
                 Assert.Equal(1, saved.NumberOfPlaces);

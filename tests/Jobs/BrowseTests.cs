@@ -117,9 +117,10 @@ namespace EventPlannerModule.Tests.Jobs
         {
             var month = new DateTime(2032, 4, 1);
             string keyword = "kazoo" + tag;
+            int folk = new EventCategory { ModuleId = 1, CategoryName = "Folk " + tag, IsActive = true }.Save();
             foreach (var (name, day) in new[] { ("Alpha", 20), ("Beta", 5), ("Gamma", 12) })
             {
-                var ev = Save(name + " " + tag, month.AddDays(day - 1));
+                var ev = Save(name + " " + tag, month.AddDays(day - 1), name == "Gamma" ? folk : 0);
                 ev.EventDescription = "<p>Bring your " + keyword + " along.</p>";
                 EventController.InsertUpdateEvent(ev);
             }
@@ -144,6 +145,10 @@ namespace EventPlannerModule.Tests.Jobs
                 visitor.PostBack("$target:lnkSearch", new Dictionary<string, string> { { "txtSearch", "nothing" + tag } });
                 Assert.Empty(Listed(visitor.Html));
                 Assert.Contains("No events match your search.", visitor.Html);
+
+                // a keyword and a category: the events of that category that the keyword finds
+                visitor.PostBack("$target:lnkSearch", new Dictionary<string, string>(range) { { "txtSearch", keyword }, { "ddlEventCategory", folk.ToString() } });
+                Assert.Equal(new[] { "Gamma " + tag }, Listed(visitor.Html));
             }
         }
 

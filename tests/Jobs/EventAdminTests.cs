@@ -189,6 +189,13 @@ namespace EventPlannerModule.Tests.Jobs
                 Upload(admin, "EventImageUploader", id, "stage" + tag + ".png", Png(Color.Red));
                 Assert.StartsWith("{\"files\":[{\"Thumbnail_url\":null,\"Name\":\"stage" + tag + ".png\"", admin.Html);
                 Upload(admin, "EventImageUploader", id, "crowd" + tag + ".png", Png(Color.Blue));
+                // an event of another module takes no image or download through this module's rights
+                InProcess.Request();
+                int elsewhere = InProcess.SaveEvent(InProcess.NewModuleId(), "Elsewhere " + tag, wednesday).EventId;
+                Upload(admin, "EventImageUploader", elsewhere, "away" + tag + ".png", Png(Color.Green));
+                Assert.DoesNotContain("away" + tag, admin.Html);
+                Upload(admin, "EventDigitalDownloadUploader", elsewhere, "away" + tag + ".pdf", System.Text.Encoding.ASCII.GetBytes("%PDF-1.4 away"));
+                Assert.DoesNotContain("away" + tag, admin.Html);
 
                 admin.Get(Handler + "&action=admin_gallery_list&eventId=" + id);
                 var images = Regex.Matches(admin.Html, "rev=\"(\\d+)\"").Cast<Match>().Select(m => m.Groups[1].Value).ToList();
@@ -206,6 +213,10 @@ namespace EventPlannerModule.Tests.Jobs
                 Assert.Equal("image/png", admin.ContentType);
 
                 Upload(admin, "EventDigitalDownloadUploader", id, tag + ".pdf", System.Text.Encoding.ASCII.GetBytes("%PDF-1.4 programme"));
+                // a file of the same name for another event is a file of its own
+                int other = SaveNewEvent(admin, "Other " + tag, wednesday);
+                Upload(admin, "EventDigitalDownloadUploader", other, tag + ".pdf", System.Text.Encoding.ASCII.GetBytes("%PDF-1.4 other"));
+                Assert.NotEqual(Model.EventDigitalDownload.GetAllEventDigitalDownloads(id).Single().FileName, Model.EventDigitalDownload.GetAllEventDigitalDownloads(other).Single().FileName);
                 Open(admin, "DigitalDownloadsAdmin", "&EventId=" + id);
                 Assert.Contains(">" + tag + ".pdf<", admin.Html);
                 admin.PostBack("$target:" + InRow(admin.Html, tag + ".pdf", "lnkDelete"));

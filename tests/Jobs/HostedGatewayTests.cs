@@ -194,6 +194,14 @@ namespace EventPlannerModule.Tests.Jobs
                 ["ssl_result"] = "0", ["ssl_result_message"] = "APPROVAL", ["ssl_amount"] = "12.50", ["ssl_invoice_number"] = booking.BookingId.ToString(), ["ssl_txn_id"] = "T1"
             }).Dispose();
             Assert.Equal(PaymentStatus.Paid, EventBooking.GetUserBooking(booking.BookingId).PaymentStatusName);
+
+            // the return address with that booking's id, opened by a visitor who didn't book it, shows no booking of theirs
+            using (var visitor = new Browser())
+            {
+                visitor.Get("Default.aspx?tabid=1&PageId=SignUpToEvent&EventId=" + booking.EventId + "&GatewayExit=success&Provider=VirtualMerchant&bookingId=" + booking.BookingId);
+                Assert.Contains("signUpToEventFailInfo", visitor.Html);
+                Assert.DoesNotContain("signUpToEventSuccessInfo", visitor.Html);
+            }
         }
 
         private static EventBooking Checkout(EventBooking booking, EventSettings settings, PaymentGateway gateway)

@@ -128,6 +128,11 @@ namespace EventPlannerModule.Tests.Jobs
                 visitor.Get("Default.aspx?tabid=4");
                 Assert.Equal(new[] { "Ceilidh " + tag }, Titles(visitor.Html, "eventPlannerWidgetItem"));
 
+                // a date range with its dates left blank is saved as today alone
+                SaveSettings(admin, 4, new Dictionary<string, string> { { "ddlEventsToShow", "Events_In_Date_Range" }, { "calStartEvent", "" }, { "calEndEvent", "" } });
+                visitor.Get("Default.aspx?tabid=4");
+                Assert.DoesNotContain("Ceilidh " + tag, Titles(visitor.Html, "eventPlannerWidgetItem"));
+
                 SaveSettings(admin, 4, new Dictionary<string, string> { { "DisplayMode", "rdCalendar" }, { "ddlWidgetTemplate", "EventWidgetCalendar.htm" } });
                 visitor.Get("Default.aspx?tabid=4");
                 var calendar = Regex.Match(visitor.Html, "class=\"eventPlannerWidgetCalendar\" data-handler=\"([^\"]*)\" data-category=\"(-?\\d+)\" data-location=\"(-?\\d+)\"");

@@ -572,17 +572,18 @@ namespace EventPlannerModule.Lucene.EventSearch
                 for (int i = 0; i < this.BaseFieldName.Count; i++)
                 {
                     QueryParser sParser;
+                    string fieldTerm = queryTerm;
                     switch (this.BaseFieldName[i])
                     {
                         case "EventSku":
                             sParser = new QueryParser(Version.LUCENE_48, this.BaseFieldName[i], new KeywordAnalyzer());
-                            // queryTerm itself is overwritten, so the fields after EventSku in the
-                            // list parse the upper-cased and possibly quoted term.
-                            queryTerm = queryTerm.ToUpper();
+                            // only the SKU field parses the upper-cased term; the fields after it
+                            // parse the term as typed, so its lower-case words stay words.
+                            fieldTerm = queryTerm.ToUpper();
                             // A SKU equal to OR, AND or NOT is quoted so the parser reads it as a
                             // literal word, not as an operator.
-                            if (queryTerm == "OR" || queryTerm == "AND" || queryTerm == "NOT")
-                                queryTerm = string.Format("\"{0}\"", queryTerm);
+                            if (fieldTerm == "OR" || fieldTerm == "AND" || fieldTerm == "NOT")
+                                fieldTerm = string.Format("\"{0}\"", fieldTerm);
                             break;
 
                         default:
@@ -597,7 +598,7 @@ namespace EventPlannerModule.Lucene.EventSearch
                     else
                         sParser.DefaultOperator = Operator.AND; 
 
-                    var luceneTermQuery = sParser.Parse(queryTerm);
+                    var luceneTermQuery = sParser.Parse(fieldTerm);
                     luceneTermQuery.Boost = BaseFieldBoost[i];
                     luceneSearchQuery.Add(luceneTermQuery, Occur.SHOULD);
                 }

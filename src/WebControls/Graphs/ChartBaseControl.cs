@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Globalization;
 using System.Text;
+using System.Web;
 using System.Web.UI;
 using DotNetNuke.Common.Utilities;
             
@@ -175,7 +177,7 @@ namespace EventPlannerModule.WebControls.Graphs
             {
                 foreach (var entry in DataTable)
                 {
-                    stringbuilder.AppendFormat("['{0}', {1}],", entry.Key, entry.Value);
+                    stringbuilder.AppendFormat("['{0}', {1}],", HttpUtility.JavaScriptStringEncode(entry.Key), entry.Value.ToString(CultureInfo.InvariantCulture));
                 }
             }
             if (stringbuilder.Length > 0)

@@ -15,6 +15,12 @@ namespace EventPlannerModule.BLL.Ajax.Actions.admin
                 var bookingId = int.Parse(context.Request["bookingId"]);
                 var booking = EventBooking.GetUserBooking(bookingId);
 
+                // only a guest of this booking is removed, and only then is a place taken off it
+                var guestId = int.Parse(context.Request["guestId"]);
+                var guest = BookingGuest.SingleOrDefault(x => x.GuestId == guestId && x.bookingId == bookingId);
+                if (guest == null)
+                    return base.CreateOutput(context);
+
                 var originalDue = booking.NumberOfPlaces;
 
                 if (booking.Event.IsFixedRate)
@@ -27,10 +33,7 @@ namespace EventPlannerModule.BLL.Ajax.Actions.admin
                 booking.NumberOfPlaces = booking.NumberOfPlaces - 1;
                 booking.Save();
 
-                var guestId = int.Parse(context.Request["guestId"]);
-                var guest = BookingGuest.SingleOrDefault(x => x.GuestId == guestId);
-                if (guest != null)
-                    guest.Delete(); 
+                guest.Delete(); 
             }
             return base.CreateOutput(context);
         }
