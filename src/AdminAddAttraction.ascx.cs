@@ -401,6 +401,9 @@ namespace EventPlannerModule
                 if (string.IsNullOrEmpty(imageFilename)) return "";
                 string imageSavePath = Path.Combine(PortalSettings.HomeDirectoryMapPath,
                     "SelmeZaEventsImages/");
+                // a file of the same name, another attraction's or an event's image, is kept: this one takes a name of its own
+                if (File.Exists(Path.Combine(imageSavePath, imageFilename)))
+                    imageFilename = Guid.NewGuid().ToString("N") + "_" + imageFilename;
                 string fullSavePath = Path.GetFullPath(Path.Combine(imageSavePath, imageFilename));
                 if (!fullSavePath.StartsWith(Path.GetFullPath(imageSavePath), StringComparison.OrdinalIgnoreCase))
                     return "";

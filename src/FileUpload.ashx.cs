@@ -79,6 +79,9 @@ namespace EventPlannerModule
                     // create the directory if it doesn't exist 
                     if (!Directory.Exists(pathToFiles))
                         Directory.CreateDirectory(pathToFiles);
+                    // a file of the same name, another event's or an attraction's image, is kept: this one takes a name of its own
+                    if (File.Exists(Path.Combine(pathToFiles, fileNameOnly)))
+                        fileNameOnly = Guid.NewGuid().ToString("N") + "_" + fileNameOnly;
 
                     // Create a new bitmap.
                     using (System.Drawing.Image imported = Image.FromStream(hpf.InputStream))

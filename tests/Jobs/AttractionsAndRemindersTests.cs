@@ -121,7 +121,7 @@ namespace EventPlannerModule.Tests.Jobs
         public void AdministratorAddsAttractionsThatVisitorsListSearchFilterOpenAndDownload()
         {
             var cats = SetUpDesk();
-            int castle;
+            int castle, garden;
             using (var admin = ModuleSetup.Admin())
             {
                 SaveAttraction(admin, "Castle " + tag, cats[0], "51.5074", Png);
@@ -129,9 +129,12 @@ namespace EventPlannerModule.Tests.Jobs
                 castle = int.Parse(HttpUtility.ParseQueryString(admin.Address.Query)["AttractionId"]);
                 // saved again with a file that is no image, it keeps its picture
                 admin.PostBack("$target:lnlSave", null, "fuAttractionImage", "notes.txt", Png);
-                SaveAttraction(admin, "Garden " + tag, cats[1], "", null);
+                // a second attraction's image of the same file name is a file of its own
+                SaveAttraction(admin, "Garden " + tag, cats[1], "", Png);
+                garden = int.Parse(HttpUtility.ParseQueryString(admin.Address.Query)["AttractionId"]);
             }
             InProcess.Request();
+            Assert.NotEqual(Data.Attraction.SingleOrDefault(a => a.AttractionId == castle).ImageUrl, Data.Attraction.SingleOrDefault(a => a.AttractionId == garden).ImageUrl);
             var tour = InProcess.SaveEvent(Module, "Castle Tour " + tag, DateTime.Today.AddDays(5), spaces: 12);
             tour.AtractionsIdString = castle + "|";
             EventController.InsertUpdateEvent(tour);

@@ -215,6 +215,8 @@ namespace EventPlannerModule.Tests.Jobs
                 Upload(admin, "EventDigitalDownloadUploader", id, tag + ".pdf", System.Text.Encoding.ASCII.GetBytes("%PDF-1.4 programme"));
                 // a file of the same name for another event is a file of its own
                 int other = SaveNewEvent(admin, "Other " + tag, wednesday);
+                Upload(admin, "EventImageUploader", other, "stage" + tag + ".png", Png(Color.Green));
+                Assert.NotEqual(Model.Images.EventImage.GetEventImages(id).Single().ImageUrl, Model.Images.EventImage.GetEventImages(other).Single().ImageUrl);
                 Upload(admin, "EventDigitalDownloadUploader", other, tag + ".pdf", System.Text.Encoding.ASCII.GetBytes("%PDF-1.4 other"));
                 Assert.NotEqual(Model.EventDigitalDownload.GetAllEventDigitalDownloads(id).Single().FileName, Model.EventDigitalDownload.GetAllEventDigitalDownloads(other).Single().FileName);
                 Open(admin, "DigitalDownloadsAdmin", "&EventId=" + id);

@@ -169,8 +169,8 @@ namespace EventPlannerModule.WebControls.Graphs
             sb.AppendFormat("google.setOnLoadCallback({0});", "draw_" + ClientID);
             sb.AppendFormat("function draw_{0}() {{\r\n", ClientID);
             sb.Append("var data = new google.visualization.DataTable();");
-            sb.AppendFormat("data.addColumn('string', '{0}');", YColumnName);
-            sb.AppendFormat("data.addColumn('number', '{0}');", XColumnName);
+            sb.AppendFormat("data.addColumn('string', '{0}');", HttpUtility.JavaScriptStringEncode(YColumnName));
+            sb.AppendFormat("data.addColumn('number', '{0}');", HttpUtility.JavaScriptStringEncode(XColumnName));
             sb.Append("data.addRows([");
             var stringbuilder = new StringBuilder();
             if (DataTable != null)
@@ -185,7 +185,7 @@ namespace EventPlannerModule.WebControls.Graphs
             sb.Append(stringbuilder);
             sb.Append("]);");
             sb.AppendFormat("var gChart = new google.visualization.{1}(document.getElementById('{0}'));", ClientID,ChartType);
-            sb.AppendFormat("gChart.draw(data, {{width: '{0}', height: '{1}', title: '{2}'{3}}});", Width.Value, Height.Value, ChartTitle, RenderOptions());
+            sb.AppendFormat("gChart.draw(data, {{width: '{0}', height: '{1}', title: '{2}'{3}}});", Width.Value, Height.Value, HttpUtility.JavaScriptStringEncode(ChartTitle), RenderOptions());
             sb.Append("}");
             sb.Append("</script>");
             script.RegisterClientScriptBlock(GetType(), "Google.Chart.API" + ClientID, sb.ToString());
